@@ -112,12 +112,12 @@ namespace Com.TELMEBEX.Forms
 		{
 			// The image file must exist under the startup folder, because the Bitmap constructor
 			// reads it on every mouse move.
-			lblExit.Image = new Bitmap(Application.StartupPath+"\\image\\Click.bmp");
+			lblExit.Image = new Bitmap(Application.StartupPath+"/image/Click.bmp");
 		}
 		//当鼠标位置离开时
 		protected void LblExitMouseLeave(object sender, EventArgs e)
 		{
-			lblExit.Image = new Bitmap(Application.StartupPath+"\\image\\Show.bmp");
+			lblExit.Image = new Bitmap(Application.StartupPath+"/image/Show.bmp");
 		}
 		//初始化系统
 		private void initSys()
@@ -228,19 +228,19 @@ namespace Com.TELMEBEX.Forms
 		//----------------------------------
 		protected void LblSysParamMouseLeave(object sender, EventArgs e)
 		{
-			lblSysParam.Image = new Bitmap(Application.StartupPath+"\\image\\系统设置1.bmp");
+			lblSysParam.Image = new Bitmap(Application.StartupPath+"/image/系统设置1.bmp");
 		}
 		//----------------------------------
 		protected void LblSysParamMouseMove(object sender, MouseEventArgs e)
 		{
-			lblSysParam.Image = new Bitmap(Application.StartupPath+"\\image\\系统设置2.bmp");
+			lblSysParam.Image = new Bitmap(Application.StartupPath+"/image/系统设置2.bmp");
 		}
 		//----------------------------------
 		//当鼠标位置改变时
 		protected void Menu5MouseMove(object sender, MouseEventArgs e)
 		{
 			Label label=(Label)sender;
-			label.Image=new Bitmap(Application.StartupPath+"\\image\\菜单栏显示.bmp");
+			label.Image=new Bitmap(Application.StartupPath+"/image/菜单栏显示.bmp");
 		}
 		//当鼠标位置离开时
 		protected void Menu2MouseLeave(object sender, EventArgs e)
@@ -248,11 +248,11 @@ namespace Com.TELMEBEX.Forms
 			Label label=(Label)sender;
 			if(label.Name.Equals(currentFunction))
 			{
-				label.Image=new Bitmap(Application.StartupPath+"\\image\\菜单栏点击.bmp");
+				label.Image=new Bitmap(Application.StartupPath+"/image/菜单栏点击.bmp");
 			}
 			else
 			{
-				label.Image=new Bitmap(Application.StartupPath+"\\image\\菜单栏隐藏.bmp");
+				label.Image=new Bitmap(Application.StartupPath+"/image/菜单栏隐藏.bmp");
 			}
 		}
 		/*隐藏所有菜单子窗口*/
@@ -301,7 +301,7 @@ namespace Com.TELMEBEX.Forms
 			{
 				if (ctrl is Label)
 				{
-					((Label)ctrl).Image = new Bitmap(Application.StartupPath + "\\image\\ChuangKouBack3.bmp");
+					((Label)ctrl).Image = new Bitmap(Application.StartupPath + "/image/ChuangKouBack3.bmp");
 				}
 			}
 
@@ -309,7 +309,7 @@ namespace Com.TELMEBEX.Forms
 			{
 				if (ctrl is Label)
 				{
-					((Label)ctrl).Image = new Bitmap(Application.StartupPath + "\\image\\ChuangKouBack4.bmp");
+					((Label)ctrl).Image = new Bitmap(Application.StartupPath + "/image/ChuangKouBack4.bmp");
 				}
 			}
 			// Every panel switch starts paging at page 1.
@@ -322,7 +322,7 @@ namespace Com.TELMEBEX.Forms
 			{
 				case "MySpace":
 					{
-						menuMySpace.Image = new Bitmap(Application.StartupPath + "\\image\\菜单2.bmp");
+						menuMySpace.Image = new Bitmap(Application.StartupPath + "/image/菜单2.bmp");
 						//仅执行一次
 						if (!menuMySpaceEnable)
 						{
@@ -349,7 +349,7 @@ namespace Com.TELMEBEX.Forms
 								CFService.condition = @"会员编号=" + "'" + PubShare.Memberid + "'";
 							}
 						}
-						menuCustomer.Image = new Bitmap(Application.StartupPath + "\\image\\菜单2.bmp");//菜单图片
+						menuCustomer.Image = new Bitmap(Application.StartupPath + "/image/菜单2.bmp");//菜单图片
 
 						if (!menuCustomerEnable)
 						{
@@ -369,7 +369,7 @@ namespace Com.TELMEBEX.Forms
 					}
 				case "SeeCustomer":
 					{
-						menuSeeCustomer.Image = new Bitmap(Application.StartupPath + "\\image\\菜单2.bmp");//菜单图片
+						menuSeeCustomer.Image = new Bitmap(Application.StartupPath + "/image/菜单2.bmp");//菜单图片
 						//仅执行一次
 						if (!menuSeeCustomerEnable)
 						{
@@ -388,7 +388,7 @@ namespace Com.TELMEBEX.Forms
 					}
 				case "Notice":
 					{
-						menuNotice.Image = new Bitmap(Application.StartupPath + "\\image\\菜单2.bmp");//菜单图片
+						menuNotice.Image = new Bitmap(Application.StartupPath + "/image/菜单2.bmp");//菜单图片
 						//仅执行一次
 						if (!menuNoticeEnable)
 						{
@@ -409,7 +409,7 @@ namespace Com.TELMEBEX.Forms
 					}
 				case "Sms":
 					{
-						menuSms.Image = new Bitmap(Application.StartupPath + "\\image\\菜单2.bmp");//菜单图片
+						menuSms.Image = new Bitmap(Application.StartupPath + "/image/菜单2.bmp");//菜单图片
 						//仅执行一次
 						if (!menuSmsEnable)
 						{
@@ -429,7 +429,7 @@ namespace Com.TELMEBEX.Forms
 					}
 				case "Warranty":
 					{
-						menuWarranty.Image = new Bitmap(Application.StartupPath + "\\image\\菜单2.bmp");//菜单图片
+						menuWarranty.Image = new Bitmap(Application.StartupPath + "/image/菜单2.bmp");//菜单图片
 						//仅执行一次
 						if (!menuWarrantyEnable)
 						{
@@ -449,7 +449,7 @@ namespace Com.TELMEBEX.Forms
 					}
 				case "Salerecord":
 					{
-						menuSalerecord.Image = new Bitmap(Application.StartupPath + "\\image\\菜单2.bmp");//菜单图片
+						menuSalerecord.Image = new Bitmap(Application.StartupPath + "/image/菜单2.bmp");//菜单图片
 						//仅执行一次
 						if (!menuSalerecordEnable)
 						{
@@ -469,7 +469,7 @@ namespace Com.TELMEBEX.Forms
 					}
 				case "Email":
 					{
-						menuEmail.Image = new Bitmap(Application.StartupPath + "\\image\\菜单2.bmp");//菜单图片
+						menuEmail.Image = new Bitmap(Application.StartupPath + "/image/菜单2.bmp");//菜单图片
 						//仅执行一次
 						if (!menuEmailEnable)
 						{
@@ -533,7 +533,7 @@ namespace Com.TELMEBEX.Forms
 			switch (senderFunction)
 			{
 				case "RegCustomer"://客户登记
-					RegCustomer.Image = new Bitmap(Application.StartupPath + "\\image\\按钮51.bmp");//设置图片
+					RegCustomer.Image = new Bitmap(Application.StartupPath + "/image/按钮51.bmp");//设置图片
 
 					FormEditCF fItem=new FormEditCF();
 					// act is static, so it is set on the class before ShowDialog.
@@ -576,7 +576,7 @@ namespace Com.TELMEBEX.Forms
 					fQQ = null;
 					break;
 				case "SearchCustomer"://客户搜索
-					SearchCustomer.Image = new Bitmap(Application.StartupPath + "\\image\\按钮41.bmp");
+					SearchCustomer.Image = new Bitmap(Application.StartupPath + "/image/按钮41.bmp");
 					FormGradeSearch formGradeSearch=new FormGradeSearch();
 					if (formGradeSearch.ShowDialog() == DialogResult.OK)
 					{
@@ -588,44 +588,44 @@ namespace Com.TELMEBEX.Forms
 					AutoLoadUControl(currentFunction);
 					break;
 				case "SeeCustomer"://查询售后客户
-					SeeCustomer.Image = new Bitmap(Application.StartupPath + "\\image\\按钮31.bmp");
+					SeeCustomer.Image = new Bitmap(Application.StartupPath + "/image/按钮31.bmp");
 						FormSeeCustomer formSeeCustomer=new FormSeeCustomer();
 						formSeeCustomer.ShowDialog();
 
 					break;
 				case "PlanAlert"://营销提示
-					PlanAlert.Image = new Bitmap(Application.StartupPath + "\\image\\按钮2.bmp");
+					PlanAlert.Image = new Bitmap(Application.StartupPath + "/image/按钮2.bmp");
 						FormNotice formNotice=new FormNotice();
 						formNotice.ShowDialog();
 						formNotice = null;
 					break;
 				case "SmsSend"://短信群发
-					SmsSend.Image = new Bitmap(Application.StartupPath + "\\image\\按钮8.bmp");
+					SmsSend.Image = new Bitmap(Application.StartupPath + "/image/按钮8.bmp");
 						FormSms formSms=new FormSms();
 						formSms.ShowDialog();
 						formSms = null;
 					break;
 				case "EmailSend"://邮件群发
-					EmailSend.Image = new Bitmap(Application.StartupPath + "\\image\\按钮9.bmp");
+					EmailSend.Image = new Bitmap(Application.StartupPath + "/image/按钮9.bmp");
 						FormEmail formEmail=new FormEmail();
 						formEmail.ShowDialog();
 						formEmail = null;
 					break;
 				case "AddWarranty"://录入售后服务，修改为营销记录录入
-					AddWarranty.Image = new Bitmap(Application.StartupPath + "\\image\\按钮71.bmp");
+					AddWarranty.Image = new Bitmap(Application.StartupPath + "/image/按钮71.bmp");
 						SalerecordService.flag = "添加";//判断是添加还是修改
 						FormSalerecord formSalerecord=new FormSalerecord();
 						formSalerecord.ShowDialog();
 						formSalerecord = null;
 					break;
 				case "Explorer"://资源管理器
-					Explorer.Image = new Bitmap(Application.StartupPath + "\\image\\按钮8.bmp");
+					Explorer.Image = new Bitmap(Application.StartupPath + "/image/按钮8.bmp");
 						FormExplorer formExplorer=new FormExplorer();
 						formExplorer.ShowDialog();
 						formExplorer = null;
 					break;
 				case "DataBak"://数据备份
-					DataBak.Image = new Bitmap(Application.StartupPath + "\\image\\按钮3.bmp");
+					DataBak.Image = new Bitmap(Application.StartupPath + "/image/按钮3.bmp");
 						// showflag is static and stays set after the dialog closes.
 						// LblSysParamClick therefore opens FormSysParam with whichever value was
 						// last assigned here.
@@ -635,14 +635,14 @@ namespace Com.TELMEBEX.Forms
 						formSysParam1 = null;
 					break;
 				case "ContentSet"://内容设置
-					ContentSet.Image = new Bitmap(Application.StartupPath + "\\image\\按钮4.bmp");
+					ContentSet.Image = new Bitmap(Application.StartupPath + "/image/按钮4.bmp");
 						FormSysParam.showflag = "内容";
 						FormSysParam formSysParam2 = new FormSysParam();
 						formSysParam2.ShowDialog();
 						formSysParam2 = null;
 					break;
 				case "MenuSet"://菜单设置
-					MenuSet.Image = new Bitmap(Application.StartupPath + "\\image\\按钮10.bmp");
+					MenuSet.Image = new Bitmap(Application.StartupPath + "/image/按钮10.bmp");
 						FormSysParam.showflag = "菜单";
 						FormSysParam formSysParam3 = new FormSysParam();
 						//更新左侧菜单
@@ -1022,146 +1022,146 @@ namespace Com.TELMEBEX.Forms
 		//下面指鼠标放在图片（菜单）上变色逻辑
 		private void RegCustomerMouseLeave(object sender, EventArgs e)
 		{
-			RegCustomer.Image = new Bitmap(Application.StartupPath + "\\image\\按钮1.bmp");
+			RegCustomer.Image = new Bitmap(Application.StartupPath + "/image/按钮1.bmp");
 			RegCustomer.ForeColor = Color.Gray;
 		}
 		
 		private void RegCustomerMouseMove(object sender, MouseEventArgs	e)
 		{
 			RegCustomer.ForeColor = Color.Blue;
-			RegCustomer.Image = new Bitmap(Application.StartupPath + "\\image\\按钮11.bmp");
+			RegCustomer.Image = new Bitmap(Application.StartupPath + "/image/按钮11.bmp");
 		}
 		
 		private void QQonlineMouseLeave(object sender, EventArgs e)
 		{
 			QQonline.ForeColor = Color.Gray;
-			QQonline.Image = new Bitmap(Application.StartupPath + "\\image\\按钮232.bmp");
+			QQonline.Image = new Bitmap(Application.StartupPath + "/image/按钮232.bmp");
 		}
 		
 		private void QQonlineMouseMove(object sender, MouseEventArgs e)
 		{
 			QQonline.ForeColor = Color.Blue;
-			QQonline.Image = new Bitmap(Application.StartupPath + "\\image\\按钮2121.bmp");
+			QQonline.Image = new Bitmap(Application.StartupPath + "/image/按钮2121.bmp");
 		}
 		
 		private void SearchCustomerMouseLeave(object sender, EventArgs e)
 		{
 			SearchCustomer.ForeColor = System.Drawing.Color.Gray;
-			SearchCustomer.Image = new Bitmap(Application.StartupPath + "\\image\\按钮23.bmp");
+			SearchCustomer.Image = new Bitmap(Application.StartupPath + "/image/按钮23.bmp");
 		}
 		
 		private void SearchCustomerMouseMove(object sender, MouseEventArgs e)
 		{
 			SearchCustomer.ForeColor = System.Drawing.Color.Blue;
-			SearchCustomer.Image = new Bitmap(Application.StartupPath + "\\image\\按钮2321.bmp");
+			SearchCustomer.Image = new Bitmap(Application.StartupPath + "/image/按钮2321.bmp");
 		}
 		
 		private void SeeCustomerMouseLeave(object sender, EventArgs e)
 		{
 			SeeCustomer.ForeColor = Color.Gray;
-			SeeCustomer.Image = new Bitmap(Application.StartupPath + "\\image\\按钮26.bmp");
+			SeeCustomer.Image = new Bitmap(Application.StartupPath + "/image/按钮26.bmp");
 		}
 		
 		private void SeeCustomerMouseMove(object sender, MouseEventArgs e)
 		{
 			SeeCustomer.ForeColor = Color.Blue;
-			SeeCustomer.Image = new Bitmap(Application.StartupPath + "\\image\\按钮261.bmp");
+			SeeCustomer.Image = new Bitmap(Application.StartupPath + "/image/按钮261.bmp");
 		}
 		
 		private void PlanAlertMouseLeave(object sender, EventArgs e)
 		{
 			PlanAlert.ForeColor = Color.Gray;
-			PlanAlert.Image = new Bitmap(Application.StartupPath + "\\image\\按钮29.bmp");
+			PlanAlert.Image = new Bitmap(Application.StartupPath + "/image/按钮29.bmp");
 		}
 		
 		private void PlanAlertMouseMove(object sender, MouseEventArgs e)
 		{
 			PlanAlert.ForeColor = Color.Blue;
-			PlanAlert.Image = new Bitmap(Application.StartupPath + "\\image\\按钮2822.bmp");
+			PlanAlert.Image = new Bitmap(Application.StartupPath + "/image/按钮2822.bmp");
 		}
 		
 		private void SmsSendMouseLeave(object sender, EventArgs e)
 		{
 			SmsSend.ForeColor = Color.Gray;
-			SmsSend.Image = new Bitmap(Application.StartupPath + "\\image\\按钮212.bmp");
+			SmsSend.Image = new Bitmap(Application.StartupPath + "/image/按钮212.bmp");
 		}
 		
 		private void SmsSendMouseMove(object sender, MouseEventArgs e)
 		{
 			SmsSend.ForeColor = Color.Blue;
-			SmsSend.Image = new Bitmap(Application.StartupPath + "\\image\\按钮1211.bmp");
+			SmsSend.Image = new Bitmap(Application.StartupPath + "/image/按钮1211.bmp");
 		}
 		
 		private void EmailSendMouseLeave(object sender, EventArgs e)
 		{
 			EmailSend.ForeColor = Color.Gray;
-			EmailSend.Image = new Bitmap(Application.StartupPath + "\\image\\按钮211.bmp");
+			EmailSend.Image = new Bitmap(Application.StartupPath + "/image/按钮211.bmp");
 		}
 		
 		private void EmailSendMouseMove(object sender, MouseEventArgs e)
 		{
 			EmailSend.ForeColor = Color.Blue;
-			EmailSend.Image = new Bitmap(Application.StartupPath + "\\image\\按钮11111.bmp");
+			EmailSend.Image = new Bitmap(Application.StartupPath + "/image/按钮11111.bmp");
 		}
 		
 		private void AddWarrantyMouseLeave(object sender, EventArgs e)
 		{
 			AddWarranty.ForeColor = Color.Gray;
-			AddWarranty.Image = new Bitmap(Application.StartupPath + "\\image\\按钮21.bmp");
+			AddWarranty.Image = new Bitmap(Application.StartupPath + "/image/按钮21.bmp");
 		}
 		
 		private void AddWarrantyMouseMove(object sender, MouseEventArgs e)
 		{
 			AddWarranty.ForeColor = Color.Blue;
-			AddWarranty.Image = new Bitmap(Application.StartupPath + "\\image\\按钮212.bmp");
+			AddWarranty.Image = new Bitmap(Application.StartupPath + "/image/按钮212.bmp");
 		}
 		
 		private void ExplorerMouseLeave(object sender, EventArgs e)
 		{
 			Explorer.ForeColor = System.Drawing.Color.Gray;
-			Explorer.Image = new Bitmap(Application.StartupPath + "\\image\\按钮27.bmp");
+			Explorer.Image = new Bitmap(Application.StartupPath + "/image/按钮27.bmp");
 		}
 		
 		private void ExplorerMouseMove(object sender, MouseEventArgs e)
 		{
 			Explorer.ForeColor = System.Drawing.Color.Blue;
-			Explorer.Image = new Bitmap(Application.StartupPath + "\\image\\按钮272.bmp");
+			Explorer.Image = new Bitmap(Application.StartupPath + "/image/按钮272.bmp");
 		}
 		
 		private void DataBakMouseLeave(object sender, EventArgs e)
 		{
 			DataBak.ForeColor = System.Drawing.Color.Gray;
-			DataBak.Image = new Bitmap(Application.StartupPath + "\\image\\按钮244.bmp");
+			DataBak.Image = new Bitmap(Application.StartupPath + "/image/按钮244.bmp");
 		}
 		
 		private void DataBakMouseMove(object sender, MouseEventArgs e)
 		{
 			DataBak.ForeColor = System.Drawing.Color.Blue;
-			DataBak.Image = new Bitmap(Application.StartupPath + "\\image\\按钮243.bmp");
+			DataBak.Image = new Bitmap(Application.StartupPath + "/image/按钮243.bmp");
 		}
 
 		private void ContentSetMouseLeave(object sender, EventArgs e)
 		{
 			ContentSet.ForeColor = System.Drawing.Color.Gray;
-			ContentSet.Image = new Bitmap(Application.StartupPath + "\\image\\按钮234.bmp");
+			ContentSet.Image = new Bitmap(Application.StartupPath + "/image/按钮234.bmp");
 		}
 		
 		private void ContentSetMouseMove(object sender, MouseEventArgs e)
 		{
 			ContentSet.ForeColor = System.Drawing.Color.Blue;
-			ContentSet.Image = new Bitmap(Application.StartupPath + "\\image\\按钮235.bmp");
+			ContentSet.Image = new Bitmap(Application.StartupPath + "/image/按钮235.bmp");
 		}
 		
 		private void MenuSetMouseLeave(object sender, EventArgs e)
 		{
 			MenuSet.ForeColor = System.Drawing.Color.Gray;
-			MenuSet.Image = new Bitmap(Application.StartupPath + "\\image\\按钮2101.bmp");
+			MenuSet.Image = new Bitmap(Application.StartupPath + "/image/按钮2101.bmp");
 		}
 		
 		private void MenuSetMouseMove(object sender, MouseEventArgs e)
 		{
 			MenuSet.ForeColor = System.Drawing.Color.Blue;
-			MenuSet.Image = new Bitmap(Application.StartupPath + "\\image\\按钮2102.bmp");
+			MenuSet.Image = new Bitmap(Application.StartupPath + "/image/按钮2102.bmp");
 		}
 
 		//-----------------

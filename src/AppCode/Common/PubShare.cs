@@ -30,7 +30,7 @@ namespace Com.TELMEBEX.AppCode.Common
             string strMsg = "";
 
             XmlRule objMsg = new XmlRule(@"Config\Message.xml");
-            strMsg = objMsg.getXmlNodeValue(@"NewDataSet/mes[@Code='" + MCode.ToUpper());
+            strMsg = objMsg.getXmlNodeValue(@"NewDataSet/mes[@Code='" + MCode.ToUpper() + "']");
             
             objMsg = null;
 
@@ -40,6 +40,11 @@ namespace Com.TELMEBEX.AppCode.Common
 
         public static readonly string Memberid = ConfigurationSettings.AppSettings["memberid"];
         public static readonly string AuthorizeUrl = ConfigurationSettings.AppSettings["AuthorizeUrl"];
+
+        /// <summary>
+        /// 录入人标识
+        /// </summary>
+        public static readonly string Puber = Memberid;
 
         public static string UserName = "";
 

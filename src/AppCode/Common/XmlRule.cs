@@ -4,6 +4,7 @@ using System;
 using System.Xml;
 using System.Web;
 using System.Windows.Forms;
+using Com.Server.AppCode.Common;
 
 
 namespace Com.TELMEBEX.AppCode.Common
@@ -29,8 +30,8 @@ namespace Com.TELMEBEX.AppCode.Common
 		[MethodImpl(MethodImplOptions.NoInlining)] public XmlRule(string xmlFile)
 		{
 			// This must be set before GetConfigPath runs, since that method reads it. With this
-			// value the web-site branch is taken.
-			_pathType = "1walp";
+			// value the program-folder branch is taken.
+			_pathType = "1subdir2";
 			this._xmlFilePath =  GetConfigPath(xmlFile);
 		}
 
@@ -41,14 +42,14 @@ namespace Com.TELMEBEX.AppCode.Common
 		[MethodImpl(MethodImplOptions.NoInlining)] private string GetConfigPath(string xmlFile)
 		{
 			string _mapPath;
-			// In the program-folder branch the directory has no trailing backslash, so xmlFile
-			// must start with one: "C:\App\app.exe" and "\rule.xml" give "C:\App\rule.xml".
+			// In the program-folder branch the directory ends in a separator, so xmlFile is
+			// relative: "C:\App\app.exe" and "rule.xml" give "C:\App\rule.xml".
 			// Otherwise HttpContext.Current must be non-null, so outside a web request this
 			// throws.
 			if(this._pathType.Equals("1subdir2"))
 			{
 				// Window  服务
-				_mapPath  = Application.ExecutablePath.Substring(0,Application.ExecutablePath.LastIndexOf('\\'));
+				_mapPath  = Application.ExecutablePath.Substring(0,Application.ExecutablePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
 				_mapPath += xmlFile;
 			}
 			else

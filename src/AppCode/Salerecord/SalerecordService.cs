@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using Com.Server.AppCode.Rule;
 using Com.Server.AppCode;
-using Com.TELMEBEX.AppCode.Server;
 using Com.TELMEBEX.AppCode.Common;
 
 namespace Com.TELMEBEX.AppCode.Salerecord {

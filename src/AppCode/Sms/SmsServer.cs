@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using Com.Server.AppCode.Rule;
-using Com.TELMEBEX.AppCode.Server;
 using Com.TELMEBEX.AppCode.Common;
 
 namespace Com.TELMEBEX.AppCode.Sms {

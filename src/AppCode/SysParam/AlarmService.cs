@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using Com.TELMEBEX.AppCode.Server;
 using Com.TELMEBEX.AppCode.Common;
 using Com.TELMEBEX.AppCode.Notice;
 using Com.TELMEBEX.AppCode.Customer;
@@ -24,7 +23,7 @@ namespace Com.TELMEBEX.AppCode.SysParam
             Function = "Com.TELMEBEX.Server.SysParam.SysParamServices.AlarmList";
             JsonCondition = "{"
             + "\"MEMBERID\" : \"" + PubShare.Memberid + "\""
-            + ",\"PARAMTYPE\" : \"" + ((int)(ParamEnum.Param_Base)).ToString() + "\""
+            + ",\"PARAMTYPE\" : \"" + ParamEnum.Param_Base + "\""
             + ",\"MODULEID\" : [\"agefrom\",\"agewarn\",\"birthdayflag\",\"birthdaywarn\",\"visitintervalflag\",\"visitintervalwarn\"]"
             + "}";
             DataTable dtInfo = SearchList();

@@ -66,22 +66,22 @@ namespace Com.TELMEBEX.Forms.Customer
 
         private void BtnCancleMouseLeave(object sender, EventArgs e)
         {
-            this.btnCancle.BackgroundImage = new Bitmap(Application.StartupPath + "\\images\\btn_cancel_off.gif");
+            this.btnCancle.BackgroundImage = new Bitmap(Application.StartupPath + "/images/btn_cancel_off.gif");
         }
 
         private void BtnCancleMouseMove(object sender, MouseEventArgs e)
         {
-            this.btnCancle.BackgroundImage = new Bitmap(Application.StartupPath + "\\images\\btn_cancel_on.gif");
+            this.btnCancle.BackgroundImage = new Bitmap(Application.StartupPath + "/images/btn_cancel_on.gif");
         }
 
         private void BtnSubmitMouseLeave(object sender, EventArgs e)
         {
-            this.btnSubmit.BackgroundImage = new Bitmap(Application.StartupPath + "\\images\\btn_submit_off.gif");
+            this.btnSubmit.BackgroundImage = new Bitmap(Application.StartupPath + "/images/btn_submit_off.gif");
         }
 
         private void BtnSubmitMouseMove(object sender, MouseEventArgs e)
         {
-            this.btnSubmit.BackgroundImage = new Bitmap(Application.StartupPath + "\\images\\btn_submit_on.gif");
+            this.btnSubmit.BackgroundImage = new Bitmap(Application.StartupPath + "/images/btn_submit_on.gif");
         }
 
         protected override void Dispose(bool disposing)
@@ -347,21 +347,21 @@ namespace Com.TELMEBEX.Forms.Customer
             {
                 case "View":
                     this.lblactModo.Text = "      刪除";
-                    this.lblactModo.Image = new Bitmap(Application.StartupPath + @"\images\Icon_del.gif");
+                    this.lblactModo.Image = new Bitmap(Application.StartupPath + @"/images/Icon_del.gif");
                     // View mode hides submit. Esc and cancel are the only ways out.
                     this.btnSubmit.Visible = false;
                     this.btnCancle.Text = "返回(Esc)";
                     break;
                 case "Edit":
                     this.lblactModo.Text = "      編輯";
-                    this.lblactModo.Image = new Bitmap(Application.StartupPath + @"\images\Icon_edit.gif");
+                    this.lblactModo.Image = new Bitmap(Application.StartupPath + @"/images/Icon_edit.gif");
                     this.lblactModo.Visible = false;
                     this.btnSubmit.Visible = true;
                     this.btnCancle.Text = "取消(Esc)";
                     break;
                 default:
                     this.lblactModo.Text = "      新增";
-                    this.lblactModo.Image = new Bitmap(Application.StartupPath + @"\images\Add_OK.gif");
+                    this.lblactModo.Image = new Bitmap(Application.StartupPath + @"/images/Add_OK.gif");
                     this.btnSubmit.Visible = true;
                     this.btnCancle.Text = "取消(Esc)";
                     break;

@@ -153,7 +153,7 @@ namespace Com.TELMEBEX.Forms.Customer
                 {
                     lblactModo.Text = "修改模式切换到";
                     lblactModo.Image =
-                        (Image)new Bitmap(Application.StartupPath + @"\Images\pencil.gif");
+                        (Image)new Bitmap(Application.StartupPath + @"/images/pencil.gif");
                     btnSubmit.Visible = false;
                     break;
                 }
@@ -163,7 +163,7 @@ namespace Com.TELMEBEX.Forms.Customer
                     lblactModo.Image =
                         (Image)
                             new Bitmap(Application.StartupPath +
-                                       @"\Images\copy.png");
+                                       @"/images/copy.png");
                     lblactModo.Visible = false;
                     btnSubmit.Visible = true;
                     break;
@@ -172,7 +172,7 @@ namespace Com.TELMEBEX.Forms.Customer
                 {
                     lblactModo.Text = "查看模式切换到";
                     lblactModo.Image =
-                        (Image)new Bitmap(Application.StartupPath + @"\Images\view.gif");
+                        (Image)new Bitmap(Application.StartupPath + @"/images/view.gif");
                     btnSubmit.Visible = true;
                     break;
                 }

@@ -130,8 +130,8 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
             WinControl.AddTextBoxColumn("seename", dgvSeeCustomer, cs.GetColumnName("员工姓名"), "员工姓名", 100, true, DataGridViewAutoSizeColumnMode.DisplayedCells);
             WinControl.AddTextBoxColumn("cf_name", dgvSeeCustomer, "会员姓名", "会员姓名", 300, true, DataGridViewAutoSizeColumnMode.Fill);
             WinControl.AddTextBoxColumn("seetime", dgvSeeCustomer, "查看时间", "查看时间", 180, true, DataGridViewAutoSizeColumnMode.DisplayedCells);
-            WinControl.AddImageColumn("imgEdit", dgvSeeCustomer, "", "", "\\Resources\\修改.ico", 23, true);
-            WinControl.AddImageColumn("imgDelete", dgvSeeCustomer, "", "", "\\Resources\\删除.ico", 23, true);
+            WinControl.AddImageColumn("imgEdit", dgvSeeCustomer, "", "", "/Resources/修改.ico", 23, true);
+            WinControl.AddImageColumn("imgDelete", dgvSeeCustomer, "", "", "/Resources/删除.ico", 23, true);
             cs = null;
             if (dgvSeeCustomer != null && dgvSeeCustomer.RowCount > 0)
             {
@@ -361,52 +361,52 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
         //鼠标离开按钮
         private void BtnTodayMouseLeave(object sender, EventArgs e)
         {
-            btnToday.BackgroundImage = new System.Drawing.Bitmap(Application.StartupPath + "\\Resources\\标准按钮.bmp");
+            btnToday.BackgroundImage = new System.Drawing.Bitmap(Application.StartupPath + "/Resources/标准按钮.bmp");
         }
         //鼠标移过按钮
         private void BtnTodayMouseMove(object sender, MouseEventArgs e)
         {
-            btnToday.BackgroundImage = new System.Drawing.Bitmap(Application.StartupPath + "\\Resources\\蓝色按钮.bmp");
+            btnToday.BackgroundImage = new System.Drawing.Bitmap(Application.StartupPath + "/Resources/蓝色按钮.bmp");
         }
         //鼠标离开按钮
         private void BtnSevenMouseLeave(object sender, EventArgs e)
         {
-            btnSeven.BackgroundImage = new System.Drawing.Bitmap(Application.StartupPath + "\\Resources\\标准按钮.bmp");
+            btnSeven.BackgroundImage = new System.Drawing.Bitmap(Application.StartupPath + "/Resources/标准按钮.bmp");
         }
         //鼠标移过按钮
         private void BtnSevenMouseMove(object sender, MouseEventArgs e)
         {
-            btnSeven.BackgroundImage = new System.Drawing.Bitmap(Application.StartupPath + "\\Resources\\蓝色按钮.bmp");
+            btnSeven.BackgroundImage = new System.Drawing.Bitmap(Application.StartupPath + "/Resources/蓝色按钮.bmp");
         }
         //鼠标离开按钮
         private void BtnThirtyMouseLeave(object sender, EventArgs e)
         {
-            btnThirty.BackgroundImage = new System.Drawing.Bitmap(Application.StartupPath + "\\Resources\\标准按钮.bmp");
+            btnThirty.BackgroundImage = new System.Drawing.Bitmap(Application.StartupPath + "/Resources/标准按钮.bmp");
         }
         //鼠标移过按钮
         private void BtnThirtyMouseMove(object sender, MouseEventArgs e)
         {
-            btnThirty.BackgroundImage = new System.Drawing.Bitmap(Application.StartupPath + "\\Resources\\蓝色按钮.bmp");
+            btnThirty.BackgroundImage = new System.Drawing.Bitmap(Application.StartupPath + "/Resources/蓝色按钮.bmp");
         }
         //鼠标离开按钮
         private void BtnSearchMouseLeave(object sender, EventArgs e)
         {
-            btnSearch.BackgroundImage = new System.Drawing.Bitmap(Application.StartupPath + "\\Resources\\蓝色按钮.bmp");
+            btnSearch.BackgroundImage = new System.Drawing.Bitmap(Application.StartupPath + "/Resources/蓝色按钮.bmp");
         }
         //鼠标移过按钮
         private void BtnSearchMouseMove(object sender, MouseEventArgs e)
         {
-            btnSearch.BackgroundImage = new System.Drawing.Bitmap(Application.StartupPath + "\\Resources\\蓝色按钮.bmp");
+            btnSearch.BackgroundImage = new System.Drawing.Bitmap(Application.StartupPath + "/Resources/蓝色按钮.bmp");
         }
         //鼠标离开按钮
         private void BtnSeeCustomerMouseLeave(object sender, EventArgs e)
         {
-            btnSeeCustomer.BackgroundImage = new System.Drawing.Bitmap(Application.StartupPath + "\\Resources\\标准按钮.bmp");
+            btnSeeCustomer.BackgroundImage = new System.Drawing.Bitmap(Application.StartupPath + "/Resources/标准按钮.bmp");
         }
         //鼠标移过按钮
         private void BtnSeeCustomerMouseMove(object sender, MouseEventArgs e)
         {
-            btnSeeCustomer.BackgroundImage = new System.Drawing.Bitmap(Application.StartupPath + "\\Resources\\蓝色按钮.bmp");
+            btnSeeCustomer.BackgroundImage = new System.Drawing.Bitmap(Application.StartupPath + "/Resources/蓝色按钮.bmp");
         }
         //全选or取消全选
         private void CheckBox1CheckedChanged(object sender, EventArgs e)

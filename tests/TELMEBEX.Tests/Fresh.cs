@@ -1,0 +1,67 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Com.TELMEBEX.Tests
+{
+    /// <summary>Test helpers: a fresh database file and modal boxes closed as they open.</summary>
+    public static class Fresh
+    {
+        /// <summary>
+        /// Under the test host Application.StartupPath is the host's folder, not this one, so the
+        /// program's folders are linked there, as they stand beside the program's exe.
+        /// </summary>
+        static Fresh()
+        {
+            string here = AppDomain.CurrentDomain.BaseDirectory;
+            foreach (string name in new string[] { "Config", "AppCode", "Data", "Fonts", "image", "images", "Resources", "UserConfig.xml" })
+            {
+                string link = Path.Combine(Application.StartupPath, name);
+                if (Path.GetFullPath(link) != Path.GetFullPath(Path.Combine(here, name)))
+                {
+                    Directory.CreateDirectory(Path.Combine(here, "Data"));
+                    System.Diagnostics.Process.Start("ln", "-sfn \"" + Path.Combine(here, name) + "\" \"" + link + "\"").WaitForExit();
+                }
+            }
+        }
+
+        public static string DataFile
+        {
+            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "telmebex.mdf"); }
+        }
+
+        /// <summary>Deletes the database file; the next query creates it from the schema.</summary>
+        public static void Database()
+        {
+            File.Delete(DataFile);
+            Com.TELMEBEX.AppCode.SysParam.SysParamService.dtSysParam = null;
+            Com.TELMEBEX.AppCode.Common.PubShare.InitParaAndSqlTemp();
+        }
+
+        /// <summary>Runs action while a timer closes every message box it shows; returns how many were closed.</summary>
+        public static int ClosingMessageBoxes(Action action)
+        {
+            int closed = 0;
+            using (Timer timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
+                    {
+                        if (form.GetType().FullName.Contains("MessageBox"))
+                        {
+                            form.Close();
+                            closed++;
+                        }
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return closed;
+        }
+    }
+}
