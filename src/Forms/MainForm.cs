@@ -53,6 +53,9 @@ namespace Com.TELMEBEX.Forms
 		{
 			//构建窗体的图形用户界面
 			InitializeComponent();
+			// F1 opens this form's help (HelpService: 窗体：F1)
+			KeyPreview = true;
+			KeyDown += delegate(object sender, KeyEventArgs e) { if (e.KeyCode == Keys.F1) HelpService.GetHelpService("MainForm"); };
 		}
 
         //----------------------------------------------
@@ -138,8 +141,8 @@ namespace Com.TELMEBEX.Forms
 			SysParamService sysParamService = new SysParamService();
 			// Each feature turns on only when its parameter equals 是 exactly; null or any other
 			// value leaves it off.
-			string isAlarm = sysParamService.GetParamInfo("相关系统参数","营销提示未完成对特定客户回访");
-			string isDeleteNotice = sysParamService.GetParamInfo("相关系统","自动删除系统通知消息(天)");
+			string isAlarm = sysParamService.GetParamInfo("paintcaption"," AND PARAMNAME='营销提示未完成对特定客户回访'");
+			string isDeleteNotice = sysParamService.GetParamInfo("paintcaption"," AND PARAMNAME='自动删除系统通知消息(天)'");
 			sysParamService = null;
 
 			if(isAlarm != null && isAlarm.Equals("是"))
@@ -246,7 +249,7 @@ namespace Com.TELMEBEX.Forms
 		protected void Menu2MouseLeave(object sender, EventArgs e)
 		{
 			Label label=(Label)sender;
-			if(label.Name.Equals(currentFunction))
+			if(label.Name.Equals("menu" + currentFunction))
 			{
 				label.Image=new Bitmap(Application.StartupPath+"/image/菜单栏点击.bmp");
 			}
@@ -272,9 +275,9 @@ namespace Com.TELMEBEX.Forms
 		//当鼠标在菜单上单击时设置背景图片，在鼠标离开时自动显示背景图片
 		private void ShowClickBackImage(object sender, EventArgs e)
 		{
-			// currentFunction holds the clicked label's Name; Menu2MouseLeave compares against it
-			// to keep the clicked image.
-			currentFunction = ((Label)sender).Name;
+			// currentFunction holds the clicked label's Name without its menu prefix, the name
+			// AutoLoadUControl switches on; Menu2MouseLeave compares against it to keep the clicked image.
+			currentFunction = ((Label)sender).Name.Replace("menu", "");
 			//加载展示框界面
 			AutoLoadUControl(currentFunction);
 			// This condition is set after the panel has loaded, so it applies to the next query,
@@ -541,7 +544,7 @@ namespace Com.TELMEBEX.Forms
 					if (fItem.ShowDialog() == DialogResult.OK)
 					{
 						//重刷页面----成功则显示成功管理界面
-						currentFunction = "ConfirmedIntentPage";
+						currentFunction = "Customer";
 					}
 					fItem = null;
 
@@ -568,7 +571,7 @@ namespace Com.TELMEBEX.Forms
 						// tracking filters.
 						CFService.condition = @"会员编号=" + "'" + PubShare.Memberid + "' and 状态='评估类'" + " and 跟踪记录 like '%QQ%'";
 						
-						currentFunction = "QQResource";
+						currentFunction = "Customer";
 						
 						//加载展示框界面
 						AutoLoadUControl(currentFunction);
@@ -581,7 +584,7 @@ namespace Com.TELMEBEX.Forms
 					if (formGradeSearch.ShowDialog() == DialogResult.OK)
 					{
 						//重刷页面----成功则显示成功管理界面
-						currentFunction = "SearchResultPage";
+						currentFunction = "Customer";
 					}
 					formGradeSearch = null;
 					//加载展示框界面
@@ -871,9 +874,8 @@ namespace Com.TELMEBEX.Forms
 
 							TreeNode treeRoot = new TreeNode();
 							treeRoot.ImageIndex = 0;
-							// Name keeps the raw 客户类别 value and Text holds the shown value;
-							// TvCustomerAfterSelect turns them into the column and the value of
-							// the filter.
+							// A child's Name is the parent's column and its Text the value;
+							// TvCustomerAfterSelect turns them into the filter.
 							treeRoot.Name = type;
 							treeRoot.Text = v;
 							tvCustomer.Nodes.Add(treeRoot);
@@ -881,7 +883,7 @@ namespace Com.TELMEBEX.Forms
 							{
 								TreeNode treeSub = new TreeNode();
 								treeSub.ImageIndex = 1;
-								treeSub.Name = type;
+								treeSub.Name = v;
 								treeSub.Text = list[j].ToString();
 								// Nodes[i] lines up with row i only because the tree was cleared
 								// at the start and one root is added per row.

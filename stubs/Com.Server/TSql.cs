@@ -13,6 +13,13 @@ namespace Com.Server.AppCode.Rule
             // Convert(nvarchar(n), x, 21): the first n characters of the ISO date text
             new string[] { @"(?i)convert\s*\(\s*n?varchar\s*\(\s*(\d+)\s*\)\s*,\s*([^,()]+)\s*,\s*\d+\s*\)", "substr($2,1,$1)" },
             new string[] { @"(?i)\bfrom\s+dual\b", "" },
+            // isnull(a, b): ISNULL is an operator keyword in SQLite, so the call does not parse
+            new string[] { @"(?i)\bisnull\s*\(", "ifnull(" },
+            // a date literal compared in the program's short date form ('12/31/2024', '2024/12/31'):
+            // SQL Server reads it as a date, here it becomes yyyy-MM-dd text
+            new string[] { @"(?<=[<>=]\s*)'(\d{1,4}/\d{1,2}/\d{1,4})'", "todate('$1')" },
+            // the same in the form yyyy-M-d ('2024-6-1', UCSeeCustomer's end date)
+            new string[] { @"(?<=[<>=]\s*)'(\d{4}-\d{1,2}-\d{1,2})'", "todate('$1')" },
         };
 
         internal static string Translate(string sql)
@@ -34,8 +41,9 @@ namespace Com.Server.AppCode.Rule
             }
             registered = true;
             SqliteFunction.RegisterFunction(typeof(GetDate));
-            SqliteFunction.RegisterFunction(typeof(IsNull));
             SqliteFunction.RegisterFunction(typeof(Len));
+            SqliteFunction.RegisterFunction(typeof(ToDate));
+            SqliteFunction.RegisterFunction(typeof(ToDateTime));
         }
 
         [SqliteFunction(Name = "getdate", Arguments = 0, FuncType = FunctionType.Scalar)]
@@ -47,12 +55,27 @@ namespace Com.Server.AppCode.Rule
             }
         }
 
-        [SqliteFunction(Name = "isnull", Arguments = 2, FuncType = FunctionType.Scalar)]
-        private class IsNull : SqliteFunction
+        /// <summary>todate(x): a date text the program wrote in its culture as yyyy-MM-dd, as SQL Server stores it in a datetime column; other text unchanged.</summary>
+        [SqliteFunction(Name = "todate", Arguments = 1, FuncType = FunctionType.Scalar)]
+        private class ToDate : SqliteFunction
         {
             public override object Invoke(object[] args)
             {
-                return args[0] == null || args[0] is DBNull ? args[1] : args[0];
+                DateTime d;
+                string s = args[0] == null || args[0] is DBNull ? null : args[0].ToString();
+                return s != null && (DateTime.TryParse(s, out d) || DateTime.TryParse(s, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out d)) ? d.ToString("yyyy-MM-dd") : (object)s ?? DBNull.Value;
+            }
+        }
+
+        /// <summary>todatetime(x): as todate, with the time of day (yyyy-MM-dd HH:mm:ss).</summary>
+        [SqliteFunction(Name = "todatetime", Arguments = 1, FuncType = FunctionType.Scalar)]
+        private class ToDateTime : SqliteFunction
+        {
+            public override object Invoke(object[] args)
+            {
+                DateTime d;
+                string s = args[0] == null || args[0] is DBNull ? null : args[0].ToString();
+                return s != null && (DateTime.TryParse(s, out d) || DateTime.TryParse(s, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out d)) ? d.ToString("yyyy-MM-dd HH:mm:ss") : (object)s ?? DBNull.Value;
             }
         }
 

@@ -460,9 +460,10 @@ namespace Com.TELMEBEX.AppCode.Common
                 label.Name = labelName;
                 label.Text = labelText;
                 // The label ends at x 94 and the field controls start at x 100, leaving a 6-pixel
-                // gap inside the panel row.
-                label.Size = new System.Drawing.Size(90, 13);//Size属性
-                label.Location = new System.Drawing.Point(4, 9);//Location属性
+                // gap inside the panel row. It is as high as the field beside it: Mono draws no
+                // line of text that does not fit in the label's height.
+                label.Size = new System.Drawing.Size(90, 21);//Size属性
+                label.Location = new System.Drawing.Point(4, 5);//Location属性
                 label.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
                 label.Visible = true;
                 return label;

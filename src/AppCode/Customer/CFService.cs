@@ -294,7 +294,7 @@ namespace Com.TELMEBEX.AppCode.Customer
 				{
 					
 					SysParamService sysParamService = new SysParamService();            
-					string isrepeatCust =  sysParamService.GetParamInfo("POST_CUST_PARAMSET_TABLE","C21");
+					string isrepeatCust =  sysParamService.GetParamInfo("paintcaption"," AND PARAMCODE='POST_CUST_PARAMSET_TABLE' AND PARAMNAME='C21'");
 
 					sysParamService = null;
 					if (isrepeatCust.Equals("0"))
@@ -319,7 +319,7 @@ namespace Com.TELMEBEX.AppCode.Customer
 		{
 			bool rtn = true;
 			SysParamService sysParamService = new SysParamService();            
-			string isrepeat =  sysParamService.GetParamInfo("POST_CUST_PARAMSET_TABLE","C20");
+			string isrepeat =  sysParamService.GetParamInfo("paintcaption"," AND PARAMCODE='POST_CUST_PARAMSET_TABLE' AND PARAMNAME='C20'");
 			sysParamService = null;
 			
 			
@@ -428,8 +428,8 @@ namespace Com.TELMEBEX.AppCode.Customer
 				ColumnService columnService = new ColumnService();
 				dtColumn = columnService.GetColumnList("");
 			
-				sqldata_long = "puber as tid,memberid as mid,Convert(nvarchar(15),gettime,21) as gt,";
-				sqldata_short = "puber as tid,memberid as mid,Convert(nvarchar(15),gettime,21) as gt,hm003 as [邮政编码],";
+				sqldata_long = "puber as tid,memberid as mid,Convert(nvarchar(15),gettime,21) as gt,seeid";
+				sqldata_short = "puber as tid,memberid as mid,Convert(nvarchar(15),gettime,21) as gt,hm003 as [邮政编码]";
 			
 				if (dtColumn!=null && dtColumn.Rows.Count>0)
 				{
@@ -439,7 +439,7 @@ namespace Com.TELMEBEX.AppCode.Customer
 						string columnname = dtColumn.Rows[i]["columnname"].ToString();
 						if (i < 5)
 						{
-							sqldata_short = sqldata_short + ","+ dtColumn.Rows[i]["patchTgt"].ToString();						
+							sqldata_short = sqldata_short + ","+ columnname;						
 						}
 					}
 				}
@@ -476,7 +476,7 @@ namespace Com.TELMEBEX.AppCode.Customer
 			cf_seeid = "";
 			if (rtn >0)
 			{
-				cf_seeid = cfEntity.Seeid;
+				cf_seeid = cfEntity.Cf01;
 			}
 			return( rtn >0 );
 		}
@@ -648,7 +648,7 @@ namespace Com.TELMEBEX.AppCode.Customer
 					string defaultValue = "";
 					if (initData !=null && initData.Rows.Count>0)
 					{
-						defaultValue = GetDefaultValue(initData,dataColumn);
+						defaultValue = GetDefaultValue(initData,dataSour);
 						defaultValue = defaultValue.ToLower().Replace("true","是").Replace("false","否");
 					}
 					_leftPoint = 5 + i* 22;
@@ -701,7 +701,7 @@ namespace Com.TELMEBEX.AppCode.Customer
 					string defaultValue = "";
 					if (initData !=null && initData.Rows.Count>0)
 					{
-						defaultValue = GetDefaultValue(initData,columnCaption);
+						defaultValue = GetDefaultValue(initData,dataSour);
 					}			
 					int iMaxlength = 125;
 					if (maxWidth.Length >0)
@@ -932,7 +932,7 @@ namespace Com.TELMEBEX.AppCode.Customer
 		public string GetCounts(string vwhere)
 		{
 			string sTable = "postcustomer";
-			string sCondition = string.Format("{0} {1} ", PubShare.Memberid, vwhere);
+			string sCondition = string.Format(" and memberid = '{0}' {1} ", SqlValue(PubShare.Memberid), vwhere);
 		
 			string counts  = base.GetInfo("count(hm001)", sTable, sCondition);
 			
@@ -976,7 +976,7 @@ namespace Com.TELMEBEX.AppCode.Customer
 
 					foreach(Control ctrl in panel.Controls)
 					{
-						if (ctrl.GetType().Name == "TextBox")
+						if (ctrl.GetType().Name == "CheckBox")
 						{
 							if (ctrl is System.Windows.Forms.CheckBox)
 							{
@@ -1000,7 +1000,7 @@ namespace Com.TELMEBEX.AppCode.Customer
 					}
 				}
 			}
-			sColumnName = sColumnName.Replace(",","");
+			sColumnName = sColumnName.TrimEnd(',');
 			if (sColumnName.Length > 10)
 			{
 				DataTable dt = null;
@@ -1076,7 +1076,7 @@ namespace Com.TELMEBEX.AppCode.Customer
             {            	
             	excelFile.SaveXls("c:\\field.xls");
             }
-            else if (FormExplorer.flag == "defaultfield" || 	FormExplorer.flag == "allfield")
+            else if (FormExplorer.flag == "defaultfield" || 	FormExplorer.flag == "allfield" || FormExplorer.flag == "importerdata")
             {
             	excelFile.SaveXls(sFileName);
             }

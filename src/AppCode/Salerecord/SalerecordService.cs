@@ -45,7 +45,7 @@ namespace Com.TELMEBEX.AppCode.Salerecord {
 
 			Function = "Com.TELMEBEX.Server.Salerecord.SalerecordServer.getRecordInfo";
 
-			vwhere = " where seeid='" + (seeid ?? "").Replace("'", "''") + "'";
+			vwhere = "select * from Salerecord where seeid='" + (seeid ?? "").Replace("'", "''") + "'";
 
 			JsonCondition = "{"
 				+ "\"MEMBERID\" : \"" + PubShare.Memberid + "\""

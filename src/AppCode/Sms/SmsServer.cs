@@ -40,6 +40,7 @@ namespace Com.TELMEBEX.AppCode.Sms {
 				Page = WinControl.page;
            }
             DataTable dtInfo = SearchList();		
+            WinControl.recordCount = RecordCount;
             return dtInfo;
         }
         /// <summary>

@@ -250,7 +250,7 @@ namespace Com.TELMEBEX.AppCode.SysParam
         {
             try
             {
-                string value = GetParamInfo("PARAMVALUE", " AND MEMBERID='" + PubShare.Memberid + "' " + " AND PARAMGROUP='" + EscapeSql(paramgroup) + "' ");
+                string value = GetParamInfo("paintcaption", " AND MEMBERID='" + PubShare.Memberid + "' " + " AND PARAMGROUP='" + EscapeSql(paramgroup) + "' ");
                 if (!value.Equals(""))
                 {
                     // The next value is the stored number plus one, e.g. 7 gives 8. A value that

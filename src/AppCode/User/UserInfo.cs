@@ -228,7 +228,7 @@ namespace Com.TELMEBEX.AppCode.User
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string GetUserName()
         {
-            string str = base.GetInfo("SPOP.SERV_LB", "USERINFO", " AND USERNAME='" + SqlEscape(PubShare.UserName) + "' ");
+            string str = base.GetInfo("USERNAME", "USERINFO", " AND USERNAME='" + SqlEscape(PubShare.UserName) + "' ");
             return str;
         }
 

@@ -372,7 +372,7 @@ namespace Com.TELMEBEX.Forms.Customer
         {
             // Only the exact string "true" turns on the notice form. A missing parameter falls
             // back to "false", which shows the plain message.
-            if (new SysParamService().GetParamInfo("sms.Alert", "false").Equals("true"))
+            if (new SysParamService().GetParamInfo("paintcaption", " AND PARAMNAME='sms.Alert'").Equals("true"))
             {
                 FormFirstNotice notice = new FormFirstNotice();
                 notice.ShowDialog();
@@ -402,16 +402,15 @@ namespace Com.TELMEBEX.Forms.Customer
                     Panel panel = (Panel) control;
                     string str2 = "";
                     string str3 = "";
-                    // Each field panel is read in child order. The caption TextBox must come
-                    // before its input control, because str2 and str3 still hold the previous
-                    // caption until a TextBox is met.
+                    // Each field panel is read in child order: its caption Label, then its input
+                    // control.
                     foreach (Control control2 in panel.Controls)
                     {
                         ColumnEntity item = new ColumnEntity();
                         string name = control2.GetType().Name;
                         switch (name)
                         {
-                            case "TextBox":
+                            case "Label":
                                 str2 = control2.Text;
                                 // Caption cleaned for messages only. For example, "*Name：" gives
                                 // "Name". The raw caption in str2 keeps the "*", which marks the
@@ -449,7 +448,7 @@ namespace Com.TELMEBEX.Forms.Customer
                                     list.Add(item);
                                 }
                                 break;
-                            case "RichTextBox":
+                            case "TextBox":
                                 item.ColumnName = control2.Name;
                                 if ((control2.Text != null) && (control2.Text.Trim().Length > 0))
                                 {
@@ -504,9 +503,10 @@ namespace Com.TELMEBEX.Forms.Customer
                     string str4 = ConfigurationSettings.AppSettings["smsAlertWarrantyStatus"];
                     // The warranty entry opens only for a new record, and only when the config
                     // value is exactly "true".
-                    if (act.Equals("AddNew") && str4.Equals("true"))
+                    if (act.Equals("add") && str4.Equals("true"))
                     {
                         WarrantyService.warrantyflag = "add";
+                        WarrantyService.current_seeid = CFService.cf_seeid;
                         FormWarranty warranty = new FormWarranty();
                         warranty.ShowDialog();
                         warranty = null;

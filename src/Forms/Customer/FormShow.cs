@@ -96,7 +96,7 @@ namespace Com.TELMEBEX.Forms.Customer
             CFService cFService = new CFService();
             if (act.Equals("edit") || act.Equals("copy"))
             {
-                DataTable dtCFValues = cFService.GetCFList(cFService.GetAllFields(), "where " + CFService.cf_tid);
+                DataTable dtCFValues = cFService.GetCFList(cFService.GetAllFields(), "where tid=" + CFService.cf_tid);
 
                 if ((dtCFValues != null) && (dtCFValues.Rows.Count > 0))
                 {
@@ -154,7 +154,7 @@ namespace Com.TELMEBEX.Forms.Customer
                     lblactModo.Text = "修改模式切换到";
                     lblactModo.Image =
                         (Image)new Bitmap(Application.StartupPath + @"/images/pencil.gif");
-                    btnSubmit.Visible = false;
+                    btnSubmit.Visible = true;
                     break;
                 }
                 case "copy":
@@ -336,7 +336,7 @@ namespace Com.TELMEBEX.Forms.Customer
                         memos = PubShare.ToSBC(memos).Substring(1, 120);
                     }
                 }
-                if (oFService.ExecuteCFEntity(paramList, memos, act))
+                if (oFService.ExecuteCFEntity(paramList, memos, act.Equals("edit") ? "modify" : act))
                 {
                     string warrantyEnable = ConfigurationSettings.AppSettings["warrantyEnable"];
                     if (act.Equals("new") && warrantyEnable.Equals("T"))
@@ -367,7 +367,7 @@ namespace Com.TELMEBEX.Forms.Customer
         private void ShowAlert()
         {
             var sysParamService = new SysParamService();
-            var alert = sysParamService.GetParamInfo("enAlter", "is_enable");
+            var alert = sysParamService.GetParamInfo("paintcaption", " AND PARAMNAME='enAlter'");
             sysParamService = null;
             if (alert.Equals("T"))
             {
@@ -456,8 +456,8 @@ namespace Com.TELMEBEX.Forms.Customer
 
             var seeCustomerService = new SeeCustomerService();
             var dtSeeCust =
-                seeCustomerService.GetSeeCusts("where seeid=" + UCCustomer.seeid +
-                                               " order by seedate desc");
+                seeCustomerService.GetSeeCusts("where seeid='" + UCCustomer.seeid.Replace("'", "''") +
+                                               "' order by seedate desc");
             if ((dtSeeCust != null) && (dtSeeCust.Rows.Count > 0))
             {
                 for (var i = 0; i < dtSeeCust.Rows.Count; i++)
@@ -571,7 +571,7 @@ namespace Com.TELMEBEX.Forms.Customer
                 var challengeService = new WarrantyService();
                 dgvWarranty.AutoGenerateColumns = false;
                 dgvWarranty.DataSource =
-                    challengeService.GetWarrantyList("where seeid=" + UCCustomer.seeid + " order by begindate desc",
+                    challengeService.GetWarrantyList("where seeid='" + UCCustomer.seeid.Replace("'", "''") + "' order by begindate desc",
                                                   0);
                 challengeService = null;
                 WinControl.SetDataGridViewStyle(dgvWarranty);

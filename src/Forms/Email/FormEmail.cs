@@ -31,12 +31,14 @@ namespace Com.TELMEBEX.Forms.Email
         protected void FormEmailLoad(object sender, EventArgs e)
         {
             CFService cfsrv = new CFService();
-            string CFType = "分公司";
-            string sIDTree = "1";
-            listBox1.DataSource = cfsrv.GetCFList(CFType, sIDTree);
+            // GetCFList takes the columns and the condition: every customer's name and e-mail.
+            string CFType = "hm001 as CFName,coalesce(nullif(hm009,''),'E-Mail未知') as MailAdds";
+            string sIDTree = "";
             listBox1.DisplayMember = "CFName";
-            // ListBox1SelectedIndexChanged reads the MailAdds value through SelectedValue.
+            // ListBox1SelectedIndexChanged reads the MailAdds value through SelectedValue. The
+            // members are set first, since binding the data already selects the first row.
             listBox1.ValueMember = "MailAdds";
+            listBox1.DataSource = cfsrv.GetCFList(CFType, sIDTree);
             cfsrv = null;
 
             // When regFlag is 1 the caller has put a recipient in sSendObject. Otherwise a saved
@@ -64,9 +66,9 @@ namespace Com.TELMEBEX.Forms.Email
                         txtEmailContent.Text = dt.Rows[0]["EmailContent"].ToString();
 
                         String strAccessory = dt.Rows[0]["Accessory"].ToString();
-                        // Attachments are stored comma-joined, in the same form BtnSendEmailClick
+                        // Attachments are stored ';'-joined, in the same form BtnSendEmailClick
                         // builds before saving.
-                        string[] arrAccessory = strAccessory.Split(',');
+                        string[] arrAccessory = strAccessory.Split(';');
                         for (int i = 0; i < arrAccessory.Length; i++)
                         {
                             ltbAccessory.Items.Add(arrAccessory[i]);
@@ -139,7 +141,7 @@ namespace Com.TELMEBEX.Forms.Email
                 if (strAccessory.Length <= 0)
                     strAccessory = ltbAccessory.Items[i].ToString();
                 else
-                    strAccessory = String.Format("{0},{1}", strAccessory, ltbAccessory.Items[i].ToString());
+                    strAccessory = String.Format("{0};{1}", strAccessory, ltbAccessory.Items[i].ToString());
             }
             em.Accessory = strAccessory;
 
@@ -148,9 +150,9 @@ namespace Com.TELMEBEX.Forms.Email
 
             if (userinfo != null && userinfo.Rows.Count > 0)
             {
-                // The sender is the first configured account. With no account the send stops
-                // before anything is logged.
-                em.SendObject = userinfo.Rows[0]["UserMail"].ToString();
+                // The log keeps the recipients, which FormEmailLoad reads back into txtMailTo.
+                // With no account the send stops before anything is logged.
+                em.SendObject = txtMailTo.Text.Trim();
             }
             else
             {
@@ -158,10 +160,10 @@ namespace Com.TELMEBEX.Forms.Email
                 return;
             }
 
-            // Only the exact string "true" counts as success. Any other result, null included, is
-            // logged with SendFlag "0".
+            // Only "OK", which SendMail returns on success, counts. Any other result, null
+            // included, is logged with SendFlag "0".
             string RSendMail = EmailSendService.SendMail(em);
-            if (RSendMail != null && RSendMail.Equals("true"))
+            if (RSendMail != null && RSendMail.Equals("OK"))
             {
                 // The inputs are cleared only on success, so a failed send leaves them in place
                 // for another try.

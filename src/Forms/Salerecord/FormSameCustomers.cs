@@ -35,11 +35,11 @@ namespace Com.TELMEBEX.Forms.Salerecord
     		ColumnService columnservice = new ColumnService();
     		WinControl.SetDataGridViewStyle(dgvSameCustomers);
     		WinControl.AddCheckBoxColumn("chk",dgvSameCustomers,"chk","",40,true);
-    		WinControl.AddTextBoxColumn("序号",dgvSameCustomers,columnservice.GetColumnName("xuhao"),"XUHAO1",80,true,DataGridViewAutoSizeColumnMode.Fill);
-    		WinControl.AddTextBoxColumn("客户名称",dgvSameCustomers,columnservice.GetColumnName("name"),"NAME1",80,true);
-    		WinControl.AddTextBoxColumn("公司名称",dgvSameCustomers,columnservice.GetColumnName("corpname"),"CORPNAME",80,true);
-    		WinControl.AddTextBoxColumn("公司电话",dgvSameCustomers,columnservice.GetColumnName("corptel"),"CORPTEL",80,true);
-    		WinControl.AddTextBoxColumn("公司邮箱",dgvSameCustomers,columnservice.GetColumnName("corpemail"),"CORPEMAIL",80,true);
+    		WinControl.AddTextBoxColumn("序号",dgvSameCustomers,columnservice.GetColumnName("xuhao"),"tid",80,true,DataGridViewAutoSizeColumnMode.Fill);
+    		WinControl.AddTextBoxColumn("客户名称",dgvSameCustomers,columnservice.GetColumnName("hm001"),"客户名称",80,true);
+    		WinControl.AddTextBoxColumn("公司名称",dgvSameCustomers,columnservice.GetColumnName("hm005"),"公司名称",80,true);
+    		WinControl.AddTextBoxColumn("公司电话",dgvSameCustomers,columnservice.GetColumnName("hm007"),"电话",80,true);
+    		WinControl.AddTextBoxColumn("公司邮箱",dgvSameCustomers,columnservice.GetColumnName("hm009"),"电子邮箱",80,true);
     		columnservice = null;
 		}
 		
@@ -51,7 +51,7 @@ namespace Com.TELMEBEX.Forms.Salerecord
 				// The opener's flag decides which static field receives the id. Any other flag
 				// stores nothing but still clears the filter.
 				if (FormSalerecord.flag == "froalerecordeditwlgz"){
-					FormSalerecord.seeid = ((DataRowView)dgv.Rows[e.RowIndex].DataBoundItem).Row["id"].ToString();
+					FormSalerecord.seeid = ((DataRowView)dgv.Rows[e.RowIndex].DataBoundItem).Row["seeid"].ToString();
 				}else if(FormSalerecord.flag == "contracts_search"){
 					FormSeeCustomer.seeid1 = ((DataRowView)dgv.Rows[e.RowIndex].DataBoundItem).Row["id"].ToString();
 					// This path needs weight, custtype and level1 in the result, not just id.

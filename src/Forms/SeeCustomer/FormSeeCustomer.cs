@@ -33,22 +33,21 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 		protected void FormSeeCustomerLoad(object sender, EventArgs e)
 		{
 			CFService cfService = new CFService();
-			string bookstatus = "已入账";
-			string cf07 = "C";
-			 
-			cmbCustom.DataSource = cfService.GetCFList(bookstatus,cf07);
+			// The members are set first: binding selects the first customer, and its handler reads
+			// SelectedValue.
 			cmbCustom.DisplayMember = "cf03";
 			cmbCustom.ValueMember = "cf01";
+			cmbCustom.DataSource = cfService.GetCFList("cf01,cf03", "");
 			cfService=null;
 			// Clears the shown name after binding, so the Save check on the name fails until a
 			// customer is chosen.
 			cmbCustom.Text = "";
 
             SysParamService sysParamService = new SysParamService();
-            string LineIndates = sysParamService.GetParamInfo("Line", "indates");
-            string FromIndates = sysParamService.GetParamInfo("From", "indates");
-            string FirstStep1 = sysParamService.GetParamInfo("First", "step1");
-            string LastStep1 = sysParamService.GetParamInfo("Last", "step1");
+            string LineIndates = sysParamService.GetParamInfo("paintcaption", " AND PARAMGROUP='indates' AND PARAMNAME='Line'");
+            string FromIndates = sysParamService.GetParamInfo("paintcaption", " AND PARAMGROUP='indates' AND PARAMNAME='From'");
+            string FirstStep1 = sysParamService.GetParamInfo("paintcaption", " AND PARAMGROUP='step1' AND PARAMNAME='First'");
+            string LastStep1 = sysParamService.GetParamInfo("paintcaption", " AND PARAMGROUP='step1' AND PARAMNAME='Last'");
             sysParamService = null;
             if (LineIndates.Equals("是") && FirstStep1 != null && PubShare.IsNumeric(FirstStep1))
             {
@@ -91,7 +90,7 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 			CFService cfService = new CFService();
 			
 			
-			string cf01 = "where cf01 ='" + SqlText(Com.TELMEBEX.Forms.Customer.UCCustomer.tid);
+			string cf01 = "where cf01 ='" + SqlText(Com.TELMEBEX.Forms.Customer.UCCustomer.tid) + "'";
 			DataTable dt = cfService.GetCFs(cf01);
 			if(dt != null && dt.Rows.Count > 0)
 			{

@@ -66,6 +66,8 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
             // If the box was ticked, clearing it fires CheckBox1CheckedChanged. That handler only
             // changes the old rows, and those are replaced below.
             checkBox1.Checked = false;
+            // A tick still being edited is ended first: Mono's grid fails clearing its columns under it.
+            dgvSeeCustomer.EndEdit();
             dgvSeeCustomer.Columns.Clear();
             SeeCustomerService ss = new SeeCustomerService();
             // This must be false before DataSource is set. Otherwise the grid would build its own
@@ -73,7 +75,7 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
             dgvSeeCustomer.AutoGenerateColumns = false;
             string field = "";
             string where = "";
-            // For any other methodflag value, field and where stay empty.
+            // No control sets "从会员分类查看"; every button's methodflag lists through the staff branch.
             if (methodflag == "从会员分类查看")
             {
                 where = "in (select tid from ffs_policy_propose where"; 
@@ -88,26 +90,17 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
             }
             else
             {
-                if (methodflag == "从员工查看")
+                where = "in (select tid from ffs_policy_propose where cf_isdel=0";
+                field = "tid";//根据员工号查询出会员tid
+                if (cmbCustom.Text != null && cmbCustom.Text.Trim().Length > 0)
                 {
-                    where = "in (select tid from ffs_policy_propose where";
-                    field = "tid";//根据员工号查询出会员tid
-                    if (cmbCustom.Text != null && cmbCustom.Text.Trim().Length > 0)
-                    {
-                        seeid = cmbCustom.SelectedValue.ToString();
-                        where = where + " ispsee=1 and seeid='" + seeid.Replace("'", "''") + "'";
-                    }
-                    // In the staff branch, the time range is added only when both date boxes hold
-                    // text.
-                    if (dtpFrom.Text != null && dtpFrom.Text.Trim().Length > 0 && dtpTo.Text != null && dtpTo.Text.Trim().Length > 0)
-                    {
-                        where = where + " and  seetime>='" + begdate + "' and seetime<'" + enddate + "'";//查看了员工号的会员
-                    }
-                    where = where + " and cf_isdel=0";
+                    seeid = cmbCustom.SelectedValue.ToString();
+                    where = where + " and ispsee=1 and seeid='" + seeid.Replace("'", "''") + "'";
                 }
+                where = where + " and  seetime>='" + begdate + "' and seetime<'" + enddate + "'";//查看了员工号的会员
             }
             DataTable dt = ss.GetSeeCustomerList(field, where, 1);            
-            lblPage.Text = WinControl.getPageContent(WinControl.recordCount, SeeCustomerService.pagesize, "计数时间：");
+            lblPage.Text = WinControl.getPageContent(WinControl.recordCount, SeeCustomerService.pagesize, "SeeCustomer");
             if (allPages <= 1)
             {
                 lllLastPage.Visible = false;
@@ -502,10 +495,10 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
             dtpFrom.Text = "";
             dtpTo.Text = "";
             // The first visibility changes only raise MainForm.seecustomerflag. Once it is above
-            // 1, the list reloads, but only while the current function is "客户查看".
+            // 1, the list reloads, but only while the current function is "SeeCustomer".
             if (MainForm.seecustomerflag > 1)
             {
-                if (MainForm.currentFunction.Equals("客户查看"))
+                if (MainForm.currentFunction.Equals("SeeCustomer"))
                 {
                     timer1.Interval = 200;
                     timer1.Enabled = true;
@@ -522,7 +515,7 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
         private void Timer1Tick(object sender, EventArgs e)
         {
             CFService cfs = new CFService();
-            string field = "chname as chname,chid as chid";
+            string field = "seeid as chname,seeid as chid";
             string where = "";
             cmbCustom.DataSource = cfs.GetCFList(field, where);
             cmbCustom.DisplayMember = "chname";

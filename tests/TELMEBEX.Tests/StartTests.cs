@@ -1,0 +1,152 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Com.TELMEBEX.AppCode.Common;
+using Com.TELMEBEX.AppCode.Customer;
+using Com.TELMEBEX.AppCode.User;
+using Com.TELMEBEX.Forms;
+using Com.TELMEBEX.Forms.SysParam;
+using Xunit;
+
+namespace Com.TELMEBEX.Tests
+{
+    public class StartTests
+    {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+        static T Get<T>(object o, string field)
+        {
+            for (Type t = o.GetType(); ; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(field, Any);
+                if (f != null) return (T)f.GetValue(o);
+            }
+        }
+
+        static int Click(object o, string handler, object sender = null)
+        {
+            MethodInfo m = o.GetType().GetMethod(handler, Any);
+            return Fresh.ClosingMessageBoxes(() => m.Invoke(o, new object[] { sender, EventArgs.Empty }));
+        }
+
+        static void Fill(object form, params string[] fieldValues)
+        {
+            for (int i = 0; i < fieldValues.Length; i += 2) Get<TextBox>(form, fieldValues[i]).Text = fieldValues[i + 1];
+        }
+
+        [Fact]
+        public void FirstRunRegistersTheUserThenLogsInOnlyWithTheRightPassword()
+        {
+            Fresh.Database();
+            // "Test" edition: the licence code is refused, since no licence server answers
+            FormReg licence = new FormReg();
+            Fill(licence, "txtAuthorizeCode", "ABC-123", "txtUserName", "admin", "txtUserPass", "secret", "txtUserPass2", "secret");
+            Assert.Equal(1, Click(licence, "BtnOKClick"));
+            Assert.NotEqual(DialogResult.OK, licence.DialogResult);
+            Assert.False(new UserService().IsRegistUser());
+
+            FormDemoReg reg = new FormDemoReg();
+            Fill(reg, "txtUserName", "admin", "txtUserPass", "secret", "txtUserPass2", "other");
+            Assert.Equal(1, Click(reg, "BtnOKClick"));
+            Assert.False(new UserService().IsRegistUser());
+            Fill(reg, "txtUserPass2", "secret", "txtNick", "管理员", "txtJob", "经理", "txtEmail", "admin@example.com");
+            Assert.Equal(1, Click(reg, "BtnOKClick"));
+            Assert.Equal(DialogResult.OK, reg.DialogResult);
+            PubShare.UserName = "admin";
+            UserEntity row = new UserService().GetUserInfo();
+            Assert.Equal(new[] { "admin", "管理员", "经理", "admin@example.com", "5EBE2294ECD0E0F08EAB7690D2A6EE69" },
+                new[] { row.UserName, row.Nick, row.Job, row.Email, row.UserPass });
+
+            FormLogin login = new FormLogin();
+            Fill(login, "txtUserName", "admin", "txtUserPass", "wrong");
+            Assert.Equal(1, Click(login, "BtnLoginClick"));
+            Assert.Empty(Application.OpenForms.OfType<MainForm>());
+            Fill(login, "txtUserPass", "secret");
+            Assert.Equal(0, Click(login, "BtnLoginClick"));
+            MainForm main = Application.OpenForms.OfType<MainForm>().Single();
+            Assert.Equal("欢迎您：admin", Get<Label>(main, "lblLogin").Text);
+            FormLogin again = new FormLogin();
+            Assert.Equal("admin", Get<TextBox>(again, "txtUserName").Text);
+            Assert.Equal("secret", Get<TextBox>(again, "txtUserPass").Text);
+            main.Close();
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void MainWindowBuildsTheCategoryTreeFiltersByItAndSwitchesEveryPanel()
+        {
+            Fresh.Database();
+            using (MainForm main = new MainForm())
+            {
+                MethodInfo tree = typeof(MainForm).GetMethod("getCustomerTreeView", Any);
+                tree.Invoke(main, null);
+                tree.Invoke(main, null);
+                TreeNode root = Get<TreeView>(main, "tvCustomer").Nodes.Cast<TreeNode>().Single();
+                Assert.Equal("客户类型", root.Text);
+                Assert.Equal(new[] { "VIP客户", "普通客户", "潜在客户" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
+
+                Click(main, "TvCustomerClick");
+                root.TreeView.SelectedNode = root.Nodes[1];
+                typeof(MainForm).GetMethod("TvCustomerAfterSelect", Any).Invoke(main, new object[] { root.TreeView, new TreeViewEventArgs(root.Nodes[1]) });
+                Assert.Equal("[客户类型] = '普通客户'", CFService.condition);
+                Assert.Equal("Customer", MainForm.currentFunction);
+                new CFService().GetAllFields();
+                Assert.NotNull(new CFService().GetCFList("", CFService.condition));
+
+                string[] menus = { "MySpace", "Customer", "SeeCustomer", "Notice", "Sms", "Warranty", "Salerecord", "Email" };
+                int[] panels = { 1, 4, 5, 6, 7, 8, 9, 10 };
+                for (int i = 0; i < menus.Length; i++)
+                {
+                    Click(main, "MenuClick", Get<Label>(main, "menu" + menus[i]));
+                    Assert.Equal(menus[i], MainForm.currentFunction);
+                    Assert.Single(Get<Panel>(main, "panel" + panels[i]).Controls.OfType<UserControl>());
+                }
+            }
+            CFService.condition = "";
+            MainForm.currentFunction = "MySpace";
+        }
+
+        [Fact]
+        public void MySpaceShowsTodaysNoticesAndChangesTheUsersDetailsAndPassword()
+        {
+            Fresh.Database();
+            UserService users = new UserService();
+            Fresh.ClosingMessageBoxes(() => users.RegistUserInfo(new UserEntity { UserName = "admin", UserPass = "secret", Nick = "A", Memberid = PubShare.Memberid }));
+            PubShare.UserName = "admin";
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            new Com.TELMEBEX.AppCode.Notice.NoticeService().AddNotice(new Com.TELMEBEX.AppCode.Notice.NoticeEntity { Memberid = PubShare.Memberid, Noticecontent = "回访张三", Begdate = today, Enddate = today, Username = "admin" });
+
+            Forms.MySpace.UCMySpace space = new Forms.MySpace.UCMySpace();
+            Assert.Equal("回访张三", ((System.Data.DataTable)Get<DataGridView>(space, "dgvNotice").DataSource).Rows[0]["NOTICECONTENT"]);
+            Assert.StartsWith("今日提醒：1 条", Get<Label>(space, "lblCounts").Text);
+            Assert.Equal("A", Get<TextBox>(space, "txtNick").Text);
+
+            Fill(space, "txtNick", "管理员");
+            Assert.Equal(1, Click(space, "BtnSaveInfoClick"));
+            Assert.Equal("管理员", users.GetUserInfo().Nick);
+            Fill(space, "txtUserPass", "new", "txtUserPass2", "typo");
+            Assert.Equal(1, Click(space, "BtnSavePassClick"));
+            Fill(space, "txtUserPass2", "new");
+            Assert.Equal(1, Click(space, "BtnSavePassClick"));
+            Assert.True(users.UserLogin(new UserEntity { UserName = "admin", UserPass = "new" }));
+        }
+
+        [Fact]
+        public void ClosingTheMainWindowBacksUpTheDatabase()
+        {
+            Fresh.Database();
+            new UserService().IsRegistUser();
+            string backup = Path.Combine(Application.StartupPath, "Fonts", "fileupdate.mdf");
+            File.Delete(backup);
+            using (MainForm main = new MainForm())
+            {
+                typeof(MainForm).GetMethod("MainFormFormClosed", Any).Invoke(main, new object[] { main, new FormClosedEventArgs(CloseReason.UserClosing) });
+            }
+            // Application.Exit in the handler posts a quit message; it must not end a later message loop
+            Application.DoEvents();
+            Assert.Equal(File.ReadAllBytes(Path.Combine(Application.StartupPath, "Data", "telmebex.mdf")), File.ReadAllBytes(backup));
+        }
+    }
+}

@@ -1,0 +1,152 @@
+using System;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using Com.TELMEBEX.AppCode.Common;
+using Com.TELMEBEX.AppCode.Warranty;
+using Com.TELMEBEX.Forms.Customer;
+using Com.TELMEBEX.Forms.Warranty;
+using Xunit;
+
+namespace Com.TELMEBEX.Tests
+{
+    public class WarrantyTests
+    {
+        static object Call(object target, string name, params object[] args)
+        {
+            return target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(target, args);
+        }
+
+        static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+        }
+
+        static string Where(string no)
+        {
+            return " memberid='" + PubShare.Memberid + "' and warrantyno='" + no + "'";
+        }
+
+        /// <summary>Saves a new warranty for the customer seeid through FormWarranty; returns its number.</summary>
+        static string Add(string seeid, string customer, string begin)
+        {
+            WarrantyService.warrantyflag = "add";
+            WarrantyService.current_seeid = seeid;
+            using (FormWarranty form = new FormWarranty())
+            {
+                form.Show();
+                Control[] inputs = Field<Control[]>(form, "inputs");
+                inputs[0].Text += customer;
+                inputs[1].Text = customer;
+                inputs[4].Text = begin;
+                Assert.Equal(1, Fresh.ClosingMessageBoxes(() => Call(form, "BtnSaveClick", null, EventArgs.Empty)));
+                return inputs[0].Text;
+            }
+        }
+
+        static void Reset()
+        {
+            Fresh.Database();
+            WarrantyService.page = 1;
+            WarrantyService.warrantyflag = null;
+            WarrantyService.WarrantyNo = null;
+        }
+
+        [Fact]
+        public void WarrantyIsAddedListedEditedGivenItemsAndDeleted()
+        {
+            Reset();
+            string no = Add("S1", "张三", "2030-01-02");
+
+            UCWarranty list = new UCWarranty();
+            Call(list, "ShowWarrantyList");
+            DataTable rows = (DataTable)Field<DataGridView>(list, "dgvWarranty").DataSource;
+            Assert.Equal(no, rows.Rows[0]["WARRANTYNO"]);
+            Assert.Equal("S1", rows.Rows[0]["SEEID"]);
+            Assert.Equal("2030-01-02", rows.Rows[0]["EFFECTDATE"]);
+
+            // opened from the list as UCWarranty does, edited, and given an additional item that is then removed
+            WarrantyService.warrantyflag = "update";
+            WarrantyService.WarrantyNo = no;
+            WarrantyService.current_seeid = "S1";
+            using (FormWarranty form = new FormWarranty())
+            {
+                form.Show();
+                Control[] inputs = Field<Control[]>(form, "inputs");
+                Assert.Equal("张三", inputs[1].Text);
+                inputs[3].Text = "5000";
+                inputs[5].Text = "2031-01-02";
+                Assert.Equal(1, Fresh.ClosingMessageBoxes(() => Call(form, "BtnSaveClick", null, EventArgs.Empty)));
+
+                Field<TextBox>(form, "txtAddType").Text = "盗抢险";
+                Field<TextBox>(form, "txtAddMoney").Text = "300";
+                Call(form, "BtnAddClick", null, EventArgs.Empty);
+                DataGridView items = Field<DataGridView>(form, "dgvAdditional");
+                Assert.Equal("盗抢险", new AdditionalService().GetAddionalList(no).Rows[0]["SAFETYPE"]);
+                items.CurrentCell = items.Rows[0].Cells[1];
+                Call(form, "BtnDelClick", null, EventArgs.Empty);
+                Assert.Equal(0, new AdditionalService().GetAddionalList(no).Rows.Count);
+                Assert.Equal(0, items.Rows.Count);
+            }
+            DataRow row = new WarrantyService().GetWarrantyList(Where(no), 0).Rows[0];
+            Assert.Equal("5000", row["SAFEMONEY"]);
+            Assert.Equal("2031-01-02", row["WARRANTYDATE"]);
+
+            Assert.True(new WarrantyService().DelWarranty(Where(no)));
+            Call(list, "ShowWarrantyList");
+            Assert.Equal(0, ((DataTable)Field<DataGridView>(list, "dgvWarranty").DataSource).Rows.Count);
+        }
+
+        [Fact]
+        public void FormShowsTabListsOnlyThatCustomersWarrantiesNewestFirst()
+        {
+            Reset();
+            string older = Add("20240101admin_M1", "甲", "2024-01-01");
+            string newer = Add("20240101admin_M1", "乙", "2025-01-01");
+            Add("20240202admin_M1", "丙", "2026-01-01");
+
+            UCCustomer.seeid = "20240101admin_M1";
+            using (FormShow show = new FormShow())
+            {
+                show.showWarrantyGridView();
+                DataGridView grid = Field<DataGridView>(show, "dgvWarranty");
+                DataTable rows = (DataTable)grid.DataSource;
+                Assert.Equal(2, rows.Rows.Count);
+                Assert.Equal(newer, rows.Rows[0]["warrantynum"]);
+                Assert.Equal(older, rows.Rows[1]["warrantynum"]);
+                foreach (DataGridViewColumn column in grid.Columns)
+                {
+                    Assert.True(rows.Columns.Contains(column.DataPropertyName), column.DataPropertyName);
+                }
+            }
+        }
+
+        [Fact]
+        public void ListPagesByPageSizeAndDeleteTakesOnlyItsWarrantysItems()
+        {
+            Reset();
+            for (int i = 0; i < WarrantyService.pagesize; i++)
+            {
+                Assert.True(new WarrantyService().AddWarranty(new WarrantyEntity { Warrantyno = "N" + i, Seeid = "S" }));
+            }
+            string last = Add("S", "末", "2030-01-01");
+            UCWarranty list = new UCWarranty();
+            Call(list, "ShowWarrantyList");
+            Assert.Equal(2, UCWarranty.allPages);
+            Assert.Contains("共20条记录", Field<Label>(list, "lblPage").Text);
+            Assert.Equal(last, ((DataTable)Field<DataGridView>(list, "dgvWarranty").DataSource).Rows[0]["WARRANTYNO"]);
+            Call(list, "LllNextPageClick", null, EventArgs.Empty);
+            Assert.Equal(2, WarrantyService.page);
+            Assert.Single(((DataTable)Field<DataGridView>(list, "dgvWarranty").DataSource).Rows);
+
+            foreach (string no in new[] { "N0", "N1" })
+            {
+                Assert.True(new AdditionalService().AddAdditional(new AdditionalEntity { WARRANTYNO = no, SAFETYPE = "车损险", SAFEMONEY = "100" }));
+            }
+            Assert.True(new WarrantyService().DelWarranty(Where("N0")));
+            Assert.False(new WarrantyService().DelWarranty(Where("N0")));
+            Assert.Empty(new AdditionalService().GetAddionalList("N0").Rows);
+            Assert.Single(new AdditionalService().GetAddionalList("N1").Rows);
+        }
+    }
+}
