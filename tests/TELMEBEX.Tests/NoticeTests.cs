@@ -80,18 +80,6 @@ namespace Com.TELMEBEX.Tests
             Assert.Equal(0, ListedIn(uc).Rows.Count);
         }
 
-        /// <summary>A column definition no service here writes yet (settings' ColumnService.AddColumn).</summary>
-        static void Sql(string sql)
-        {
-            MethodInfo open = typeof(BusinessRule).Assembly.GetType("Com.Server.AppCode.Rule.Database").GetMethod("Open", BindingFlags.NonPublic | BindingFlags.Static);
-            using (IDbConnection c = (IDbConnection)open.Invoke(null, null))
-            using (IDbCommand cmd = c.CreateCommand())
-            {
-                cmd.CommandText = sql;
-                cmd.ExecuteNonQuery();
-            }
-        }
-
         [Fact]
         public void BirthdayToday_GivesOneNoticeAtStart_AndFormAlarmListsIt()
         {
@@ -99,7 +87,6 @@ namespace Com.TELMEBEX.Tests
             Fresh.ClosingMessageBoxes(() => new UserService().RegistUserInfo(new UserEntity { UserName = "admin", UserPass = "1", Memberid = PubShare.Memberid }));
             PubShare.UserName = "admin";
             new SysParamService().GetParamList(ParamEnum.Param_Base);
-            Sql("INSERT INTO KH_MEMBERPARAM (MEMBERID, COLUMNNAME, MAPFIELD, LOOKUPENABLE) VALUES ('" + PubShare.Memberid + "', 'cf14', 'hm025', 'DateEdit')");
             foreach (KeyValuePair<string, DateTime> c in new Dictionary<string, DateTime> { { "王建国", DateTime.Today.AddYears(-40) }, { "李明", DateTime.Today.AddDays(1).AddYears(-30) } })
             {
                 Fresh.ClosingMessageBoxes(() => Assert.True(new CFService().ExecuteCFEntity(new List<ColumnEntity> {
