@@ -1,12 +1,28 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
+using Xunit.Abstractions;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: TestCollectionOrderer("Com.TELMEBEX.Tests.SmsLast", "TELMEBEX.Tests")]
 
 namespace Com.TELMEBEX.Tests
 {
+    /// <summary>
+    /// Runs the SMS tests last: under the test host (no entry assembly) Mono's configuration
+    /// comes back empty after their sends, which the program's other readers of App.config see.
+    /// </summary>
+    public class SmsLast : ITestCollectionOrderer
+    {
+        public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> collections)
+        {
+            return collections.OrderBy(c => c.DisplayName.Contains("SmsTests")).ThenBy(c => c.DisplayName);
+        }
+    }
+
     /// <summary>Test helpers: a fresh database file and modal boxes closed as they open.</summary>
     public static class Fresh
     {
