@@ -10,21 +10,12 @@ using Com.TELMEBEX.AppCode.SysParam;
 using Com.TELMEBEX.Forms.Customer;
 using NPOI.HSSF.UserModel;
 using Xunit;
+using static Com.TELMEBEX.Tests.Fresh;
 
 namespace Com.TELMEBEX.Tests
 {
     public class CustomerTests
     {
-        static object Call(object target, string name, params object[] args)
-        {
-            return target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(target, args);
-        }
-
-        static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
-        }
-
         /// <summary>Runs action while a timer answers every dialog it opens (OK on message boxes); returns their titles.</summary>
         static List<string> Answering(Action action)
         {

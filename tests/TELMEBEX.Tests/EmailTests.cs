@@ -10,22 +10,13 @@ using Com.TELMEBEX.AppCode.Email;
 using Com.TELMEBEX.AppCode.SysParam;
 using Com.TELMEBEX.Forms.Email;
 using Xunit;
+using static Com.TELMEBEX.Tests.Fresh;
 
 namespace Com.TELMEBEX.Tests
 {
     /// <summary>E-mail (J13). Sending needs aiosmtpd on 127.0.0.1:25 (README, .ci/run).</summary>
     public class EmailTests
     {
-        static object Call(object target, string name, params object[] args)
-        {
-            return target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
-        }
-
-        static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
-        }
-
         /// <summary>Runs action while a timer answers each message box; returns their captions.</summary>
         static List<string> Answering(DialogResult answer, Action action)
         {

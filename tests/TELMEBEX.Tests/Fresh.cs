@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using Xunit.Abstractions;
@@ -47,6 +48,24 @@ namespace Com.TELMEBEX.Tests
         public static string DataFile
         {
             get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "telmebex.mdf"); }
+        }
+
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+        /// <summary>Runs a form's or panel's own (private) method, as its event would.</summary>
+        public static object Call(object target, string name, params object[] args)
+        {
+            return target.GetType().GetMethod(name, Any).Invoke(target, args);
+        }
+
+        /// <summary>A control of a form or panel, declared on its class or a base class.</summary>
+        public static T Field<T>(object target, string name)
+        {
+            for (Type t = target.GetType(); ; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, Any);
+                if (f != null) return (T)f.GetValue(target);
+            }
         }
 
         /// <summary>Deletes the database file; the next query creates it from the schema.</summary>

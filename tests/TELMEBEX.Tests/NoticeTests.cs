@@ -12,21 +12,12 @@ using Com.TELMEBEX.AppCode.User;
 using Com.TELMEBEX.AppCode.Warranty;
 using Com.TELMEBEX.Forms.Notice;
 using Xunit;
+using static Com.TELMEBEX.Tests.Fresh;
 
 namespace Com.TELMEBEX.Tests
 {
     public class NoticeTests
     {
-        static object Call(object target, string method, params object[] args)
-        {
-            return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
-        }
-
-        static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
-        }
-
         static DataGridView ListedIn(UCNotice uc)
         {
             Call(uc, "ShowNoticeList");

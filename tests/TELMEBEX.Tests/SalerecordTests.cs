@@ -10,21 +10,12 @@ using Com.TELMEBEX.AppCode.Salerecord;
 using Com.TELMEBEX.AppCode.SysParam;
 using Com.TELMEBEX.Forms.Salerecord;
 using Xunit;
+using static Com.TELMEBEX.Tests.Fresh;
 
 namespace Com.TELMEBEX.Tests
 {
     public class SalerecordTests
     {
-        static object Call(object target, string name, params object[] args)
-        {
-            return target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(target, args);
-        }
-
-        static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
-        }
-
         static void Customer(string name, string phone)
         {
             new CFService().ExecuteCFEntity(new List<ColumnEntity> {

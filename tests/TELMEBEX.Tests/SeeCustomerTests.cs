@@ -11,21 +11,12 @@ using Com.TELMEBEX.AppCode.SeeCustomer;
 using Com.TELMEBEX.AppCode.SysParam;
 using Com.TELMEBEX.Forms.SeeCustomer;
 using Xunit;
+using static Com.TELMEBEX.Tests.Fresh;
 
 namespace Com.TELMEBEX.Tests
 {
     public class SeeCustomerTests
     {
-        static object Call(object target, string method, params object[] args)
-        {
-            return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
-        }
-
-        static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
-        }
-
         static void Reset()
         {
             Fresh.Database();

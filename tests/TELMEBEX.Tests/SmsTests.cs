@@ -13,6 +13,7 @@ using Com.TELMEBEX.AppCode.Sms;
 using Com.TELMEBEX.AppCode.SysParam;
 using Com.TELMEBEX.Forms.Sms;
 using Xunit;
+using static Com.TELMEBEX.Tests.Fresh;
 
 namespace Com.TELMEBEX.Tests
 {
@@ -27,16 +28,6 @@ namespace Com.TELMEBEX.Tests
         static DataRow[] Rows()
         {
             return new SmsServer().GetSmsList(0).Select("", "TID");
-        }
-
-        static object Call(object target, string name, params object[] args)
-        {
-            return target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
-        }
-
-        static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
         }
 
         /// <summary>Starts stubs/SmsGateway with the balance on App.config's SmsServiceUrl port; returns once it listens.</summary>

@@ -9,21 +9,13 @@ using Com.TELMEBEX.AppCode.User;
 using Com.TELMEBEX.Forms;
 using Com.TELMEBEX.Forms.SysParam;
 using Xunit;
+using static Com.TELMEBEX.Tests.Fresh;
 
 namespace Com.TELMEBEX.Tests
 {
     public class StartTests
     {
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-
-        static T Get<T>(object o, string field)
-        {
-            for (Type t = o.GetType(); ; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(field, Any);
-                if (f != null) return (T)f.GetValue(o);
-            }
-        }
 
         static int Click(object o, string handler, object sender = null)
         {
@@ -33,7 +25,7 @@ namespace Com.TELMEBEX.Tests
 
         static void Fill(object form, params string[] fieldValues)
         {
-            for (int i = 0; i < fieldValues.Length; i += 2) Get<TextBox>(form, fieldValues[i]).Text = fieldValues[i + 1];
+            for (int i = 0; i < fieldValues.Length; i += 2) Field<TextBox>(form, fieldValues[i]).Text = fieldValues[i + 1];
         }
 
         [Fact]
@@ -66,10 +58,10 @@ namespace Com.TELMEBEX.Tests
             Fill(login, "txtUserPass", "secret");
             Assert.Equal(0, Click(login, "BtnLoginClick"));
             MainForm main = Application.OpenForms.OfType<MainForm>().Single();
-            Assert.Equal("欢迎您：admin", Get<Label>(main, "lblLogin").Text);
+            Assert.Equal("欢迎您：admin", Field<Label>(main, "lblLogin").Text);
             FormLogin again = new FormLogin();
-            Assert.Equal("admin", Get<TextBox>(again, "txtUserName").Text);
-            Assert.Equal("secret", Get<TextBox>(again, "txtUserPass").Text);
+            Assert.Equal("admin", Field<TextBox>(again, "txtUserName").Text);
+            Assert.Equal("secret", Field<TextBox>(again, "txtUserPass").Text);
             main.Close();
             Application.DoEvents();
         }
@@ -83,7 +75,7 @@ namespace Com.TELMEBEX.Tests
                 MethodInfo tree = typeof(MainForm).GetMethod("getCustomerTreeView", Any);
                 tree.Invoke(main, null);
                 tree.Invoke(main, null);
-                TreeNode root = Get<TreeView>(main, "tvCustomer").Nodes.Cast<TreeNode>().Single();
+                TreeNode root = Field<TreeView>(main, "tvCustomer").Nodes.Cast<TreeNode>().Single();
                 Assert.Equal("客户类型", root.Text);
                 Assert.Equal(new[] { "VIP客户", "普通客户", "潜在客户" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
 
@@ -99,9 +91,9 @@ namespace Com.TELMEBEX.Tests
                 int[] panels = { 1, 4, 5, 6, 7, 8, 9, 10 };
                 for (int i = 0; i < menus.Length; i++)
                 {
-                    Click(main, "MenuClick", Get<Label>(main, "menu" + menus[i]));
+                    Click(main, "MenuClick", Field<Label>(main, "menu" + menus[i]));
                     Assert.Equal(menus[i], MainForm.currentFunction);
-                    Assert.Single(Get<Panel>(main, "panel" + panels[i]).Controls.OfType<UserControl>());
+                    Assert.Single(Field<Panel>(main, "panel" + panels[i]).Controls.OfType<UserControl>());
                 }
             }
             CFService.condition = "";
@@ -119,9 +111,9 @@ namespace Com.TELMEBEX.Tests
             new Com.TELMEBEX.AppCode.Notice.NoticeService().AddNotice(new Com.TELMEBEX.AppCode.Notice.NoticeEntity { Memberid = PubShare.Memberid, Noticecontent = "回访张三", Begdate = today, Enddate = today, Username = "admin" });
 
             Forms.MySpace.UCMySpace space = new Forms.MySpace.UCMySpace();
-            Assert.Equal("回访张三", ((System.Data.DataTable)Get<DataGridView>(space, "dgvNotice").DataSource).Rows[0]["NOTICECONTENT"]);
-            Assert.StartsWith("今日提醒：1 条", Get<Label>(space, "lblCounts").Text);
-            Assert.Equal("A", Get<TextBox>(space, "txtNick").Text);
+            Assert.Equal("回访张三", ((System.Data.DataTable)Field<DataGridView>(space, "dgvNotice").DataSource).Rows[0]["NOTICECONTENT"]);
+            Assert.StartsWith("今日提醒：1 条", Field<Label>(space, "lblCounts").Text);
+            Assert.Equal("A", Field<TextBox>(space, "txtNick").Text);
 
             Fill(space, "txtNick", "管理员");
             Assert.Equal(1, Click(space, "BtnSaveInfoClick"));

@@ -13,17 +13,13 @@ using Com.TELMEBEX.Forms.Customer;
 using Com.TELMEBEX.Forms.Help;
 using Com.TELMEBEX.Forms.SysParam;
 using Xunit;
+using static Com.TELMEBEX.Tests.Fresh;
 
 namespace Com.TELMEBEX.Tests
 {
     public class SysParamTests : IDisposable
     {
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-
-        static T Get<T>(object o, string field)
-        {
-            return (T)o.GetType().GetField(field, Any).GetValue(o);
-        }
 
         static int Click(object o, string handler, EventArgs e = null)
         {
@@ -43,7 +39,7 @@ namespace Com.TELMEBEX.Tests
 
         static DataTable Columns(FormSysParam form)
         {
-            return (DataTable)Get<DataGridView>(form, "dgvColumn").DataSource;
+            return (DataTable)Field<DataGridView>(form, "dgvColumn").DataSource;
         }
 
         // the static caches the settings refresh stay as the next test expects them
@@ -58,24 +54,24 @@ namespace Com.TELMEBEX.Tests
         public void SettingsChangeParametersColumnsMenuAndBackup_AndTheirReadersSeeIt()
         {
             FormSysParam form = Open("内容");
-            Assert.Equal(1, Get<TabControl>(form, "tabControl1").SelectedIndex);
+            Assert.Equal(1, Field<TabControl>(form, "tabControl1").SelectedIndex);
 
             // a parameter: FormEditCF and MainForm read the new values from the refreshed cache
-            DataView param = (DataView)Get<DataGridView>(form, "dgvParam").DataSource;
+            DataView param = (DataView)Field<DataGridView>(form, "dgvParam").DataSource;
             param.Table.Select("PARAMNAME='sms.Alert'")[0]["PARAMVALUE"] = "false";
-            Get<CheckBox>(form, "chkAlarm").Checked = false;
+            Field<CheckBox>(form, "chkAlarm").Checked = false;
             Assert.Equal(1, Click(form, "BtnParamSaveClick"));
             Assert.Equal("false", new SysParamService().GetParamInfo("paintcaption", " AND PARAMNAME='sms.Alert'"));
             Assert.Equal("否", new SysParamService().GetParamInfo("paintcaption", " AND PARAMNAME='营销提示未完成对特定客户回访'"));
 
             // a column: the first free field, shown by FormEditCF, saved and listed under its name
-            Get<TextBox>(form, "txtColumnName").Text = "爱好";
+            Field<TextBox>(form, "txtColumnName").Text = "爱好";
             Assert.Equal(0, Click(form, "BtnColumnAddClick"));
             Assert.Equal("hm022", Columns(form).Select("COLUMNNAME='爱好'")[0]["MAPFIELD"]);
             FormEditCF.act = "Add";
             FormEditCF edit = new FormEditCF();
             Click(edit, "FormEditCFLoad");
-            Assert.Single(Get<GroupBox>(edit, "groupBox1").Controls.Find("hm022", true));
+            Assert.Single(Field<GroupBox>(edit, "groupBox1").Controls.Find("hm022", true));
             Fresh.ClosingMessageBoxes(() => Assert.True(new CFService().ExecuteCFEntity(new List<ColumnEntity> {
                 new ColumnEntity { ColumnName = "hm001", ColumnValue = "张三" }, new ColumnEntity { ColumnName = "hm024", ColumnValue = "添加" },
                 new ColumnEntity { ColumnName = "hm022", ColumnValue = "钓鱼" } }, "", "add")));
@@ -83,20 +79,20 @@ namespace Com.TELMEBEX.Tests
 
             // the menu: a second category column becomes a second root of the main window's tree
             Click(form, "BtnMenuAddClick");
-            DataTable menu = (DataTable)Get<DataGridView>(form, "dgvMenu").DataSource;
+            DataTable menu = (DataTable)Field<DataGridView>(form, "dgvMenu").DataSource;
             menu.Rows[menu.Rows.Count - 1]["PARAMNAME"] = "状态";
             menu.Rows[menu.Rows.Count - 1]["REMARK"] = "[有效,评估类]";
             Assert.Equal(1, Click(form, "BtnMenuSaveClick"));
             MainForm main = new MainForm();
             typeof(MainForm).GetMethod("getCustomerTreeView", Any).Invoke(main, null);
-            TreeView tree = Get<TreeView>(main, "tvCustomer");
+            TreeView tree = Field<TreeView>(main, "tvCustomer");
             Assert.Equal(new[] { "客户类型", "状态" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
             Assert.Equal(new[] { "有效", "评估类" }, tree.Nodes[1].Nodes.Cast<TreeNode>().Select(n => n.Text));
             main.Dispose();
 
             // the backup: a copy of the database file where the user chose
             string bak = Path.Combine(Path.GetTempPath(), "telmebex-bak-" + Guid.NewGuid().ToString("N") + ".mdf");
-            Get<TextBox>(form, "txtBakPath").Text = bak;
+            Field<TextBox>(form, "txtBakPath").Text = bak;
             Assert.Equal(1, Click(form, "BtnBakClick"));
             Assert.Equal(File.ReadAllBytes(Fresh.DataFile), File.ReadAllBytes(bak));
             File.Delete(bak);
@@ -112,10 +108,10 @@ namespace Com.TELMEBEX.Tests
             FormSysParam form = Open("");
             MainForm main = new MainForm();
             typeof(Control).GetMethod("OnKeyDown", Any).Invoke(main, new object[] { new KeyEventArgs(Keys.F1) });
-            Assert.StartsWith("主界面：", Get<TextBox>(Application.OpenForms.OfType<FormHelp>().Single(), "txtHelp").Text);
+            Assert.StartsWith("主界面：", Field<TextBox>(Application.OpenForms.OfType<FormHelp>().Single(), "txtHelp").Text);
             Application.OpenForms.OfType<FormHelp>().Single().Close();
             Click(form, "FormSysParamKeyDown", new KeyEventArgs(Keys.F1));
-            Assert.StartsWith("系统设置：", Get<TextBox>(Application.OpenForms.OfType<FormHelp>().Single(), "txtHelp").Text);
+            Assert.StartsWith("系统设置：", Field<TextBox>(Application.OpenForms.OfType<FormHelp>().Single(), "txtHelp").Text);
             Application.OpenForms.OfType<FormHelp>().Single().Close();
             main.Dispose();
             form.Close();
@@ -145,7 +141,7 @@ namespace Com.TELMEBEX.Tests
         public void ColumnFullShowsTheMessage_RepeatedNamesAndSystemColumnsAreRefused()
         {
             FormSysParam form = Open("内容");
-            TextBox name = Get<TextBox>(form, "txtColumnName");
+            TextBox name = Field<TextBox>(form, "txtColumnName");
             string list = ColumnService.mapfieldList;
             try
             {
@@ -169,7 +165,7 @@ namespace Com.TELMEBEX.Tests
             Assert.Empty(Columns(form).Select("COLUMNNAME='hm003'"));
 
             // a system column stays; a column the user added goes
-            DataGridView grid = Get<DataGridView>(form, "dgvColumn");
+            DataGridView grid = Field<DataGridView>(form, "dgvColumn");
             grid.CurrentCell = grid.Rows[0].Cells[0];
             Assert.Equal(1, Click(form, "BtnColumnDelClick"));
             Assert.Single(Columns(form).Select("COLUMNNAME='客户名称'"));

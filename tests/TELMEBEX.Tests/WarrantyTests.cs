@@ -7,21 +7,12 @@ using Com.TELMEBEX.AppCode.Warranty;
 using Com.TELMEBEX.Forms.Customer;
 using Com.TELMEBEX.Forms.Warranty;
 using Xunit;
+using static Com.TELMEBEX.Tests.Fresh;
 
 namespace Com.TELMEBEX.Tests
 {
     public class WarrantyTests
     {
-        static object Call(object target, string name, params object[] args)
-        {
-            return target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(target, args);
-        }
-
-        static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
-        }
-
         static string Where(string no)
         {
             return " memberid='" + PubShare.Memberid + "' and warrantyno='" + no + "'";
