@@ -41,7 +41,6 @@ namespace Com.Server.AppCode.Rule
             }
             registered = true;
             SqliteFunction.RegisterFunction(typeof(GetDate));
-            SqliteFunction.RegisterFunction(typeof(Len));
             SqliteFunction.RegisterFunction(typeof(ToDate));
             SqliteFunction.RegisterFunction(typeof(ToDateTime));
         }
@@ -55,15 +54,21 @@ namespace Com.Server.AppCode.Rule
             }
         }
 
+        /// <summary>A date text read in the program's culture or the invariant one, written in format; other text unchanged.</summary>
+        private static object DateText(object value, string format)
+        {
+            DateTime d;
+            string s = value == null || value is DBNull ? null : value.ToString();
+            return s != null && (DateTime.TryParse(s, out d) || DateTime.TryParse(s, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out d)) ? d.ToString(format) : (object)s ?? DBNull.Value;
+        }
+
         /// <summary>todate(x): a date text the program wrote in its culture as yyyy-MM-dd, as SQL Server stores it in a datetime column; other text unchanged.</summary>
         [SqliteFunction(Name = "todate", Arguments = 1, FuncType = FunctionType.Scalar)]
         private class ToDate : SqliteFunction
         {
             public override object Invoke(object[] args)
             {
-                DateTime d;
-                string s = args[0] == null || args[0] is DBNull ? null : args[0].ToString();
-                return s != null && (DateTime.TryParse(s, out d) || DateTime.TryParse(s, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out d)) ? d.ToString("yyyy-MM-dd") : (object)s ?? DBNull.Value;
+                return DateText(args[0], "yyyy-MM-dd");
             }
         }
 
@@ -73,18 +78,7 @@ namespace Com.Server.AppCode.Rule
         {
             public override object Invoke(object[] args)
             {
-                DateTime d;
-                string s = args[0] == null || args[0] is DBNull ? null : args[0].ToString();
-                return s != null && (DateTime.TryParse(s, out d) || DateTime.TryParse(s, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out d)) ? d.ToString("yyyy-MM-dd HH:mm:ss") : (object)s ?? DBNull.Value;
-            }
-        }
-
-        [SqliteFunction(Name = "len", Arguments = 1, FuncType = FunctionType.Scalar)]
-        private class Len : SqliteFunction
-        {
-            public override object Invoke(object[] args)
-            {
-                return args[0] == null || args[0] is DBNull ? (object)DBNull.Value : args[0].ToString().TrimEnd().Length;
+                return DateText(args[0], "yyyy-MM-dd HH:mm:ss");
             }
         }
     }

@@ -1,6 +1,5 @@
 // Stand-in for the GemBox.ExcelLite library: the members CFService.ImportToExcel calls. It
 // writes a real .xls workbook by handing on to NPOI's HSSFWorkbook.
-using System.Collections.Generic;
 using System.IO;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
