@@ -18,8 +18,8 @@ namespace Com.TELMEBEX.Tests
             return " memberid='" + PubShare.Memberid + "' and warrantyno='" + no + "'";
         }
 
-        /// <summary>Saves a new warranty for the customer seeid through FormWarranty; returns its number.</summary>
-        static string Add(string seeid, string customer, string begin)
+        /// <summary>Saves a new warranty for the customer seeid (its name) through FormWarranty; returns its number.</summary>
+        static string Add(string seeid, string begin)
         {
             WarrantyService.warrantyflag = "add";
             WarrantyService.current_seeid = seeid;
@@ -27,8 +27,8 @@ namespace Com.TELMEBEX.Tests
             {
                 form.Show();
                 Control[] inputs = Field<Control[]>(form, "inputs");
-                inputs[0].Text += customer;
-                inputs[1].Text = customer;
+                inputs[0].Text += begin;
+                Assert.Equal(seeid, inputs[1].Text);
                 inputs[4].Text = begin;
                 Assert.Equal(1, Fresh.ClosingMessageBoxes(() => Call(form, "BtnSaveClick", null, EventArgs.Empty)));
                 return inputs[0].Text;
@@ -47,19 +47,19 @@ namespace Com.TELMEBEX.Tests
         public void WarrantyIsAddedListedEditedGivenItemsAndDeleted()
         {
             Reset();
-            string no = Add("S1", "张三", "2030-01-02");
+            string no = Add("张三", "2030-01-02");
 
             UCWarranty list = new UCWarranty();
             Call(list, "ShowWarrantyList");
             DataTable rows = (DataTable)Field<DataGridView>(list, "dgvWarranty").DataSource;
             Assert.Equal(no, rows.Rows[0]["WARRANTYNO"]);
-            Assert.Equal("S1", rows.Rows[0]["SEEID"]);
+            Assert.Equal("张三", rows.Rows[0]["SEEID"]);
             Assert.Equal("2030-01-02", rows.Rows[0]["EFFECTDATE"]);
 
             // opened from the list as UCWarranty does, edited, and given an additional item that is then removed
             WarrantyService.warrantyflag = "update";
             WarrantyService.WarrantyNo = no;
-            WarrantyService.current_seeid = "S1";
+            WarrantyService.current_seeid = "张三";
             using (FormWarranty form = new FormWarranty())
             {
                 form.Show();
@@ -92,11 +92,11 @@ namespace Com.TELMEBEX.Tests
         public void FormShowsTabListsOnlyThatCustomersWarrantiesNewestFirst()
         {
             Reset();
-            string older = Add("20240101admin_M1", "甲", "2024-01-01");
-            string newer = Add("20240101admin_M1", "乙", "2025-01-01");
-            Add("20240202admin_M1", "丙", "2026-01-01");
+            string older = Add("Bob Li", "2024-01-01");
+            string newer = Add("Bob Li", "2025-01-01");
+            Add("Bob", "2026-01-01");
 
-            UCCustomer.seeid = "20240101admin_M1";
+            UCCustomer.seeid = "Bob Li";
             using (FormShow show = new FormShow())
             {
                 show.showWarrantyGridView();
@@ -120,7 +120,7 @@ namespace Com.TELMEBEX.Tests
             {
                 Assert.True(new WarrantyService().AddWarranty(new WarrantyEntity { Warrantyno = "N" + i, Seeid = "S" }));
             }
-            string last = Add("S", "末", "2030-01-01");
+            string last = Add("S", "2030-01-01");
             UCWarranty list = new UCWarranty();
             Call(list, "ShowWarrantyList");
             Assert.Equal(2, UCWarranty.allPages);
