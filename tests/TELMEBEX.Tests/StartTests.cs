@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -59,6 +60,14 @@ namespace Com.TELMEBEX.Tests
             Assert.Equal(0, Click(login, "BtnLoginClick"));
             MainForm main = Application.OpenForms.OfType<MainForm>().Single();
             Assert.Equal("欢迎您：admin", Field<Label>(main, "lblLogin").Text);
+            // every left-menu and toolbar label lies inside the window, above the status strip, where it can be clicked
+            Application.DoEvents();
+            Rectangle inside = new Rectangle(0, 0, main.ClientSize.Width, Field<StatusStrip>(main, "statusStrip1").Top);
+            foreach (FieldInfo f in typeof(MainForm).GetFields(Any).Where(f => f.FieldType == typeof(LinkLabel) || f.FieldType == typeof(Label) && f.Name.StartsWith("menu")))
+            {
+                Label label = (Label)f.GetValue(main);
+                Assert.True(inside.Contains(main.RectangleToClient(label.RectangleToScreen(label.ClientRectangle))), label.Text);
+            }
             FormLogin again = new FormLogin();
             Assert.Equal("admin", Field<TextBox>(again, "txtUserName").Text);
             Assert.Equal("secret", Field<TextBox>(again, "txtUserPass").Text);
