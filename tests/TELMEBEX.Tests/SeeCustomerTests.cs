@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Com.Server.AppCode.Rule;
@@ -9,6 +10,7 @@ using Com.TELMEBEX.AppCode.Customer;
 using Com.TELMEBEX.AppCode.Notice;
 using Com.TELMEBEX.AppCode.SeeCustomer;
 using Com.TELMEBEX.AppCode.SysParam;
+using Com.TELMEBEX.Forms.Customer;
 using Com.TELMEBEX.Forms.SeeCustomer;
 using Xunit;
 using static Com.TELMEBEX.Tests.Fresh;
@@ -108,6 +110,12 @@ namespace Com.TELMEBEX.Tests
             DataRow cust = new CFService().GetCFs("where cf01='张三'").Rows[0];
             Assert.Equal("重要", cust["cf03"]);
             Assert.Equal("True", cust["cf13"]);
+
+            // 重点客户 comes back ticked when the customer is picked again
+            FormSeeCustomer again = new FormSeeCustomer();
+            again.Show();
+            Field<ComboBox>(again, "cmbCustom").SelectedIndex = 0;
+            Assert.True(Field<CheckBox>(again, "chkWeight").Checked);
         }
 
         [Fact]
@@ -126,6 +134,23 @@ namespace Com.TELMEBEX.Tests
                 Assert.Contains("上门安装", detail.Text);
                 Assert.Equal(2, Listed(uc, "BtnThirtyClick").Rows.Count);
                 Assert.Equal(1, Listed(uc, "BtnSevenClick").Rows.Count);
+
+                // a double-clicked row opens 客户详细信息 filled in with its customer
+                string shown = null;
+                using (Timer timer = new Timer { Interval = 200 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (FormShow show in Application.OpenForms.OfType<FormShow>().ToList())
+                        {
+                            shown = show.Controls.Find("hm001", true)[0].Text;
+                            show.Close();
+                        }
+                    };
+                    timer.Start();
+                    Call(uc, "DgvSeeCustomerCellDoubleClick", dgv, new DataGridViewCellEventArgs(4, 0));
+                }
+                Assert.Equal("张三", shown);
 
                 UCSeeCustomer.mainkey = "20260101000000001";
                 FormEditSeeCust edit = new FormEditSeeCust();
@@ -172,7 +197,9 @@ namespace Com.TELMEBEX.Tests
                 Assert.Equal("1", Key(dgv, 0));
                 Call(uc, "LllNextPageLinkClicked", null, null);
                 Assert.Equal(2, WinControl.page);
-                WinControl.page = 1;
+                // a new filter starts again at page 1
+                Assert.Equal("3", Key(Listed(uc, "BtnTodayClick"), 0));
+                Assert.Equal(1, WinControl.page);
             }
         }
     }

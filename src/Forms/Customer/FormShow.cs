@@ -94,7 +94,7 @@ namespace Com.TELMEBEX.Forms.Customer
             setActModo();
             int iHeight = 0;
             CFService cFService = new CFService();
-            if (act.Equals("edit") || act.Equals("copy"))
+            if (act.Equals("edit") || act.Equals("copy") || act.Equals("show"))
             {
                 DataTable dtCFValues = cFService.GetCFList(cFService.GetAllFields(), "where tid=" + CFService.cf_tid);
 

@@ -97,7 +97,7 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 				cmbCustom.Text = dt.Rows[0]["cf03"].ToString();
 				cmbCustType.Text = dt.Rows[0]["cf02"].ToString();
 				cmbCustLevel.Text = dt.Rows[0]["cf03"].ToString();
-				if(dt.Rows[0]["cf13"].ToString() =="true")
+				if(dt.Rows[0]["cf13"].ToString() ==bool.TrueString)
 				{ chkWeight.Checked = true; }
 				else {chkWeight.Checked = false;}
 				
@@ -289,7 +289,7 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 				
 				cmbCustType.Text = dt.Rows[0]["cf02"].ToString();
 				cmbCustLevel.Text = dt.Rows[0]["cf03"].ToString();
-				if(dt.Rows[0]["cf13"].ToString() =="true")
+				if(dt.Rows[0]["cf13"].ToString() ==bool.TrueString)
 				{ chkWeight.Checked = true; }
 				else {chkWeight.Checked = false;}
 			}

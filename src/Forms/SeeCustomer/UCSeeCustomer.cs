@@ -166,6 +166,7 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
             if (arr_frm.ShowDialog() == DialogResult.OK)
             {
                 methodflag = "从菜单按钮";
+                WinControl.page = 1;
                 begdate = DateTime.Today.ToString("yyyy-MM-dd HH:mm");
                 enddate = DateTime.Now.AddDays(1).ToString("yyyy-MM-dd HH:mm");
                 ShowCustTypeGridView();
@@ -175,6 +176,7 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
         private void BtnTodayClick(object sender, EventArgs e)
         {
             methodflag = "从当前时间按钮";
+            WinControl.page = 1;
             // The range runs from midnight today to this time tomorrow, with an exclusive upper
             // bound.
             begdate = DateTime.Today.ToString("yyyy-MM-dd HH:mm");
@@ -185,6 +187,7 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
         private void BtnSevenClick(object sender, EventArgs e)
         {
             methodflag = "前七日";
+            WinControl.page = 1;
             // The start keeps the current time of day. At 14:30 the range runs from 14:30 six days
             // ago to 14:30 tomorrow.
             begdate = DateTime.Now.AddDays(-6).ToString("yyyy-MM-dd HH:mm");
@@ -195,6 +198,7 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
         private void BtnThirtyClick(object sender, EventArgs e)
         {
             methodflag = "前30日";
+            WinControl.page = 1;
             // Same pattern as the seven-day button, starting at this time 29 days ago.
             begdate = DateTime.Now.AddDays(-29).ToString("yyyy-MM-dd HH:mm");
             enddate = DateTime.Now.AddDays(1).ToString("yyyy-MM-dd HH:mm");
@@ -204,6 +208,7 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
         private void BtnSearchClick(object sender, EventArgs e)
         {
             methodflag = "按时间段查询";
+            WinControl.page = 1;
             // If either box is empty, begdate and enddate keep whatever the last button set.
             if (dtpFrom.Text != null && dtpFrom.Text.Trim().Length > 0 && dtpTo.Text != null && dtpTo.Text.Trim().Length > 0)
             {
