@@ -149,6 +149,18 @@ namespace Com.TELMEBEX.Tests
                 Answering(() => Call(list, "BtnDeleteClick", null, EventArgs.Empty));
                 Assert.Equal("乙", Rows("").Rows[0]["seeid"]);
                 Assert.Equal("1", new CFService().GetCounts(""));
+
+                // deleting the only row of the last page shows the page before it
+                foreach (string name in new[] { "丁", "戊", "己" })
+                {
+                    Register("hm001", name);
+                }
+                Call(list, "ShowCustList");
+                Call(list, "LllNextPageLinkClicked", null, null);
+                Assert.Equal(2, WinControl.page);
+                Answering(() => Call(list, "DgvCustomerCellClick", dgv, new DataGridViewCellEventArgs(dgv.Columns["imgDelete"].Index, 0)));
+                Assert.Equal(1, WinControl.page);
+                Assert.Equal(3, dgv.Rows.Count);
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Com.TELMEBEX.AppCode.Common;
@@ -104,10 +105,22 @@ namespace Com.TELMEBEX.Tests
             DataTable months = (DataTable)Field<DataGridView>(list, "dgvStatic").DataSource;
             Assert.Equal("2024-01 1,2024-02 1", string.Join(",", Array.ConvertAll(months.Select(), r => r["monthstatic"] + " " + r["total"])));
 
-            // FormShow's sale-record tab: only 李四's record
-            DataTable his = new SalerecordService().getSalerecordListBySeeid("李四");
-            Assert.Equal(1, his.Rows.Count);
-            Assert.Equal("基金A", his.Rows[0]["productname"]);
+            // FormShow's sale-record tab: only 李四's record, its product, amount and date under their titles
+            DataTable his;
+            Forms.Customer.UCCustomer.seeid = "李四";
+            using (Forms.Customer.FormShow show = new Forms.Customer.FormShow())
+            {
+                Call(show, "ShowdgvSalerecord");
+                DataGridView tab = Field<DataGridView>(show, "dgvSalerecord");
+                his = (DataTable)tab.DataSource;
+                Assert.Equal(1, his.Rows.Count);
+                Assert.Equal("基金A", his.Rows[0]["produceid"]);
+                Assert.Equal(new[] { "产品名称", "金额", "购买日期" }, tab.Columns.Cast<DataGridViewColumn>().Skip(3).Select(c => c.HeaderText));
+                foreach (DataGridViewColumn column in tab.Columns.Cast<DataGridViewColumn>().Skip(3))
+                {
+                    Assert.True(his.Columns.Contains(column.DataPropertyName), column.DataPropertyName);
+                }
+            }
 
             // edited from the list: the form loads the record, the month moves with the sale date
             string key = his.Rows[0]["mainkey"].ToString();

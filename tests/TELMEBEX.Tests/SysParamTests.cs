@@ -174,6 +174,10 @@ namespace Com.TELMEBEX.Tests
             grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[0];
             Assert.Equal(0, Click(form, "BtnColumnDelClick"));
             Assert.Empty(Columns(form).Select("COLUMNNAME='爱好'"));
+            // and the same name can be added again
+            name.Text = "爱好";
+            Assert.Equal(0, Click(form, "BtnColumnAddClick"));
+            Assert.Single(Columns(form).Select("COLUMNNAME='爱好'"));
             form.Close();
         }
     }

@@ -49,6 +49,13 @@ namespace Com.TELMEBEX.Forms.Customer
             CFService.pageflag = 1;
             Bind(cfService.GetCFList(CFService.sqldata_short + ",seeid", CFService.condition));
             lblPage.Text = WinControl.getPageContent(WinControl.recordCount, CFService.pagesize, "Customer").Replace("&nbsp;", " ");
+            //删除后页数变少：显示最后一页
+            if (WinControl.page > allPages)
+            {
+                WinControl.page = (int)allPages;
+                ShowCustList();
+                return;
+            }
             lllLastPage.Visible = lllNextPage.Visible = allPages > 1;
             lblCount.Text = "客户总数：" + cfService.GetCounts("") + "    符合条件：" + WinControl.recordCount;
             cfService = null;
