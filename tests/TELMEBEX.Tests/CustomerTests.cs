@@ -20,22 +20,14 @@ namespace Com.TELMEBEX.Tests
         static List<string> Answering(Action action)
         {
             List<string> seen = new List<string>();
-            using (Timer timer = new Timer { Interval = 200 })
+            WhileOpen(form =>
             {
-                timer.Tick += (s, e) =>
+                if (form.Modal)
                 {
-                    foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
-                    {
-                        if (form.Modal)
-                        {
-                            seen.Add(form.Text);
-                            form.DialogResult = DialogResult.OK;
-                        }
-                    }
-                };
-                timer.Start();
-                action();
-            }
+                    seen.Add(form.Text);
+                    form.DialogResult = DialogResult.OK;
+                }
+            }, action);
             return seen;
         }
 

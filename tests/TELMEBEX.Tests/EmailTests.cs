@@ -21,22 +21,14 @@ namespace Com.TELMEBEX.Tests
         static List<string> Answering(DialogResult answer, Action action)
         {
             List<string> captions = new List<string>();
-            using (Timer timer = new Timer { Interval = 200 })
+            WhileOpen(f =>
             {
-                timer.Tick += (s, e) =>
+                if (IsMessageBox(f) && f.DialogResult == DialogResult.None)
                 {
-                    foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
-                    {
-                        if (f.GetType().FullName.Contains("MessageBox") && f.DialogResult == DialogResult.None)
-                        {
-                            captions.Add(f.Text);
-                            f.DialogResult = answer;
-                        }
-                    }
-                };
-                timer.Start();
-                action();
-            }
+                    captions.Add(f.Text);
+                    f.DialogResult = answer;
+                }
+            }, action);
             return captions;
         }
 
@@ -160,22 +152,14 @@ namespace Com.TELMEBEX.Tests
                 Assert.Equal(1, UCEmail.allPages);
 
                 string opened = null;
-                using (Timer timer = new Timer { Interval = 200 })
+                WhileOpen(f =>
                 {
-                    timer.Tick += (s, e) =>
+                    if (f is FormEmail)
                     {
-                        foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
-                        {
-                            if (f is FormEmail)
-                            {
-                                opened = Field<TextBox>(f, "txtMailTo").Text + "|" + Field<TextBox>(f, "txtEmailTitle").Text + "|" + Field<ListBox>(f, "ltbAccessory").Items[0];
-                                f.Close();
-                            }
-                        }
-                    };
-                    timer.Start();
-                    Call(uc, "BtnViewClick", null, null);
-                }
+                        opened = Field<TextBox>(f, "txtMailTo").Text + "|" + Field<TextBox>(f, "txtEmailTitle").Text + "|" + Field<ListBox>(f, "ltbAccessory").Items[0];
+                        f.Close();
+                    }
+                }, () => Call(uc, "BtnViewClick", null, null));
                 Assert.Equal("c3@example.com;|Mail 3|/tmp/x.txt", opened);
                 Assert.Equal("", EmailSendService.Tid);
 

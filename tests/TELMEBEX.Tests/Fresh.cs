@@ -76,27 +76,53 @@ namespace Com.TELMEBEX.Tests
             Com.TELMEBEX.AppCode.Common.PubShare.InitParaAndSqlTemp();
         }
 
-        /// <summary>Runs action while a timer closes every message box it shows; returns how many were closed.</summary>
-        public static int ClosingMessageBoxes(Action action)
+        /// <summary>Runs action while a timer hands every open form to each, as a user would answer it.</summary>
+        public static void WhileOpen(Action<Form> each, Action action)
         {
-            int closed = 0;
             using (Timer timer = new Timer { Interval = 200 })
             {
                 timer.Tick += (s, e) =>
                 {
                     foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
                     {
-                        if (form.GetType().FullName.Contains("MessageBox"))
-                        {
-                            form.Close();
-                            closed++;
-                        }
+                        each(form);
                     }
                 };
                 timer.Start();
                 action();
             }
+        }
+
+        public static bool IsMessageBox(Form form)
+        {
+            return form.GetType().FullName.Contains("MessageBox");
+        }
+
+        /// <summary>Runs action while a timer closes every message box it shows; returns how many were closed.</summary>
+        public static int ClosingMessageBoxes(Action action)
+        {
+            int closed = 0;
+            WhileOpen(form =>
+            {
+                if (IsMessageBox(form))
+                {
+                    form.Close();
+                    closed++;
+                }
+            }, action);
             return closed;
+        }
+
+        /// <summary>Runs action while every message box it shows is answered with answer.</summary>
+        public static void AnsweringMessageBoxes(DialogResult answer, Action action)
+        {
+            WhileOpen(form =>
+            {
+                if (IsMessageBox(form))
+                {
+                    form.DialogResult = answer;
+                }
+            }, action);
         }
     }
 }

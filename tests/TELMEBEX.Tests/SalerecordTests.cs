@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -56,23 +55,15 @@ namespace Com.TELMEBEX.Tests
         static int SameCustomers(Action<Form, DataGridView> handle, Action action)
         {
             int rows = -1;
-            using (Timer timer = new Timer { Interval = 200 })
+            WhileOpen(form =>
             {
-                timer.Tick += (s, e) =>
+                if (form is FormSameCustomers)
                 {
-                    foreach (Form form in new ArrayList(Application.OpenForms))
-                    {
-                        if (form is FormSameCustomers)
-                        {
-                            DataGridView dgv = Field<DataGridView>(form, "dgvSameCustomers");
-                            rows = dgv.Rows.Count;
-                            handle(form, dgv);
-                        }
-                    }
-                };
-                timer.Start();
-                action();
-            }
+                    DataGridView dgv = Field<DataGridView>(form, "dgvSameCustomers");
+                    rows = dgv.Rows.Count;
+                    handle(form, dgv);
+                }
+            }, action);
             return rows;
         }
 
@@ -133,16 +124,7 @@ namespace Com.TELMEBEX.Tests
 
             // deleted from the list after confirming
             DataGridView grid = Field<DataGridView>(list, "dgvSalerecord");
-            using (Timer ok = new Timer { Interval = 200 })
-            {
-                ok.Tick += (s, e) =>
-                {
-                    foreach (Form form in new ArrayList(Application.OpenForms))
-                        if (form.GetType().FullName.Contains("MessageBox")) form.DialogResult = DialogResult.OK;
-                };
-                ok.Start();
-                Call(list, "DgvSalerecordCellClick", grid, new DataGridViewCellEventArgs(grid.Columns["imgDelete"].Index, 1));
-            }
+            AnsweringMessageBoxes(DialogResult.OK, () => Call(list, "DgvSalerecordCellClick", grid, new DataGridViewCellEventArgs(grid.Columns["imgDelete"].Index, 1)));
             rows = List(list, "dgvSalerecord");
             Assert.Equal(1, rows.Rows.Count);
             Assert.Equal("张三", rows.Rows[0]["custname"]);

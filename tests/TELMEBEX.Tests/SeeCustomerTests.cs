@@ -1,7 +1,5 @@
 using System;
-using System.Collections;
 using System.Data;
-using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Com.Server.AppCode.Rule;
@@ -56,26 +54,6 @@ namespace Com.TELMEBEX.Tests
             Field<Timer>(uc, "timer1").Enabled = false;
             Call(uc, "Timer1Tick", null, EventArgs.Empty);
             return uc;
-        }
-
-        /// <summary>Answers OK to every message box opened while action runs.</summary>
-        static void Confirming(Action action)
-        {
-            using (Timer timer = new Timer { Interval = 200 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form form in new ArrayList(Application.OpenForms))
-                    {
-                        if (form.GetType().FullName.Contains("MessageBox"))
-                        {
-                            form.DialogResult = DialogResult.OK;
-                        }
-                    }
-                };
-                timer.Start();
-                action();
-            }
         }
 
         [Fact]
@@ -137,19 +115,14 @@ namespace Com.TELMEBEX.Tests
 
                 // a double-clicked row opens 客户详细信息 filled in with its customer
                 string shown = null;
-                using (Timer timer = new Timer { Interval = 200 })
+                WhileOpen(form =>
                 {
-                    timer.Tick += (s, e) =>
+                    if (form is FormShow)
                     {
-                        foreach (FormShow show in Application.OpenForms.OfType<FormShow>().ToList())
-                        {
-                            shown = show.Controls.Find("hm001", true)[0].Text;
-                            show.Close();
-                        }
-                    };
-                    timer.Start();
-                    Call(uc, "DgvSeeCustomerCellDoubleClick", dgv, new DataGridViewCellEventArgs(4, 0));
-                }
+                        shown = form.Controls.Find("hm001", true)[0].Text;
+                        form.Close();
+                    }
+                }, () => Call(uc, "DgvSeeCustomerCellDoubleClick", dgv, new DataGridViewCellEventArgs(4, 0)));
                 Assert.Equal("张三", shown);
 
                 UCSeeCustomer.mainkey = "20260101000000001";
@@ -166,7 +139,7 @@ namespace Com.TELMEBEX.Tests
                 Assert.Equal(1, Fresh.ClosingMessageBoxes(() => Call(uc, "LllDeleteSomeLinkClicked", null, null)));
                 Assert.Equal(1, dgv.Rows.Count);
                 dgv.Rows[0].Cells["isDel"].Value = true;
-                Confirming(() => Call(uc, "LllDeleteSomeLinkClicked", null, null));
+                AnsweringMessageBoxes(DialogResult.OK, () => Call(uc, "LllDeleteSomeLinkClicked", null, null));
                 Assert.Equal(0, dgv.Rows.Count);
                 Assert.Equal("没有客户查看记录！", detail.Text);
                 Assert.Equal(1, Listed(uc, "BtnThirtyClick").Rows.Count);

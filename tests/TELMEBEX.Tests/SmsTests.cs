@@ -77,31 +77,11 @@ namespace Com.TELMEBEX.Tests
                 Assert.Contains("短信内容：第30条", Field<TextBox>(uc, "txtInfo").Text);
 
                 grid.Rows[0].Cells["isDel"].Value = true;
-                Answering(DialogResult.Cancel, () => Call(uc, "BtnDeleteClick", null, null));
+                AnsweringMessageBoxes(DialogResult.Cancel, () => Call(uc, "BtnDeleteClick", null, null));
                 Assert.Equal(30, Rows().Length);
-                Answering(DialogResult.OK, () => Call(uc, "BtnDeleteClick", null, null));
+                AnsweringMessageBoxes(DialogResult.OK, () => Call(uc, "BtnDeleteClick", null, null));
                 Assert.Equal(29, Rows().Length);
                 Assert.Equal(1, grid.Rows.Count);
-            }
-        }
-
-        /// <summary>Runs action while a timer answers each message box it shows.</summary>
-        static void Answering(DialogResult answer, Action action)
-        {
-            using (Timer timer = new Timer { Interval = 200 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
-                    {
-                        if (f.GetType().FullName.Contains("MessageBox"))
-                        {
-                            f.DialogResult = answer;
-                        }
-                    }
-                };
-                timer.Start();
-                action();
             }
         }
 
