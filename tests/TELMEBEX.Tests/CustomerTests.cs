@@ -102,6 +102,11 @@ namespace Com.TELMEBEX.Tests
             Assert.Equal(0, Rows("").Rows.Count);
             Register("hm001", "丙", "hm008", "+86-15012345678");
             Assert.Equal("15012345678", Rows("").Rows[0]["手机"]);
+            // the whole number must match: trailing text is refused, a landline as the message shows is taken
+            Assert.Equal(new[] { "我稻客IT服务台" }, Register("hm001", "丁", "hm008", "13911111111abc").ToArray());
+            Register("hm001", "戊", "hm008", "010-67959560", "hm009", "wu.xiao@abc.info");
+            Assert.Equal("wu.xiao@abc.info", Rows("where seeid='戊'").Rows[0]["电子邮箱"]);
+            Assert.Equal(2, Rows("").Rows.Count);
         }
 
         [Fact]
@@ -169,6 +174,7 @@ namespace Com.TELMEBEX.Tests
                 form.Show();
                 Assert.Equal("13911111111", form.Controls.Find("hm008", true)[0].Text);
                 form.Controls.Find("hm008", true)[0].Text = "13933333333";
+                Field<TextBox>(form, "txtOtherthing").Text = "甲" + new string('乙', 129);
                 Assert.Equal(new[] { "首次提醒", "系统提示" }, Answering(() => Call(form, "BtnSubmitClick", null, EventArgs.Empty)).ToArray());
                 TabControl tabs = Field<TabControl>(form, "tabControl1");
                 for (int i = 1; i < tabs.TabCount; i++)
@@ -177,7 +183,45 @@ namespace Com.TELMEBEX.Tests
                 }
             }
             Assert.Equal("13933333333", Rows("").Rows[0]["手机"]);
+            Assert.Equal("甲" + new string('乙', 119), Rows("").Rows[0]["otherthing"]);
             Assert.Equal(1, Rows("").Rows.Count);
+        }
+
+        static bool Released(System.Drawing.Image image)
+        {
+            try
+            {
+                return image.Width < 0;
+            }
+            catch (ArgumentException)
+            {
+                return true;
+            }
+        }
+
+        [Fact]
+        public void HoverAndModeSwitchReleaseTheImagesTheyReplace()
+        {
+            Reset("1");
+            FormEditCF.act = "add";
+            using (FormEditCF edit = new FormEditCF())
+            {
+                foreach (string button in new[] { "Submit", "Cancle" })
+                {
+                    Call(edit, "Btn" + button + "MouseMove", null, null);
+                    System.Drawing.Image first = Field<Button>(edit, "btn" + button).BackgroundImage;
+                    Call(edit, "Btn" + button + "MouseMove", null, null);
+                    Assert.True(Released(first), button);
+                }
+            }
+            FormShow.act = "show";
+            using (FormShow show = new FormShow())
+            {
+                Call(show, "setActModo");
+                System.Drawing.Image view = Field<Label>(show, "lblactModo").Image;
+                Call(show, "LblactModoClick", null, EventArgs.Empty);
+                Assert.True(Released(view));
+            }
         }
 
         [Fact]
@@ -227,6 +271,9 @@ namespace Com.TELMEBEX.Tests
                 form.Show();
                 Field<TextBox>(form, "txtFile").Text = file;
                 Assert.Equal(new[] { "我稻客IT服务台" }, Answering(() => Call(form, "BtnExportClick", null, EventArgs.Empty)).ToArray());
+                // a file that cannot be written shows the failure alone, not also the success
+                Field<TextBox>(form, "txtFile").Text = Path.Combine(file, "x.xls");
+                Assert.Single(Answering(() => Call(form, "BtnExportClick", null, EventArgs.Empty)));
             }
             using (FileStream fs = File.OpenRead(file))
             {

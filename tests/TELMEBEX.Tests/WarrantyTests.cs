@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Com.TELMEBEX.AppCode.Common;
@@ -47,24 +48,24 @@ namespace Com.TELMEBEX.Tests
         public void WarrantyIsAddedListedEditedGivenItemsAndDeleted()
         {
             Reset();
-            string no = Add("张三", "2030-01-02");
+            string no = Add("O'Neil", "2030-01-02");
 
             UCWarranty list = new UCWarranty();
             Call(list, "ShowWarrantyList");
             DataTable rows = (DataTable)Field<DataGridView>(list, "dgvWarranty").DataSource;
             Assert.Equal(no, rows.Rows[0]["WARRANTYNO"]);
-            Assert.Equal("张三", rows.Rows[0]["SEEID"]);
+            Assert.Equal("O'Neil", rows.Rows[0]["SEEID"]);
             Assert.Equal("2030-01-02", rows.Rows[0]["EFFECTDATE"]);
 
             // opened from the list as UCWarranty does, edited, and given an additional item that is then removed
             WarrantyService.warrantyflag = "update";
             WarrantyService.WarrantyNo = no;
-            WarrantyService.current_seeid = "张三";
+            WarrantyService.current_seeid = "O'Neil";
             using (FormWarranty form = new FormWarranty())
             {
                 form.Show();
                 Control[] inputs = Field<Control[]>(form, "inputs");
-                Assert.Equal("张三", inputs[1].Text);
+                Assert.Equal("O'Neil", inputs[1].Text);
                 inputs[3].Text = "5000";
                 inputs[5].Text = "2031-01-02";
                 Assert.Equal(1, Fresh.ClosingMessageBoxes(() => Call(form, "BtnSaveClick", null, EventArgs.Empty)));
@@ -105,6 +106,8 @@ namespace Com.TELMEBEX.Tests
                 Assert.Equal(2, rows.Rows.Count);
                 Assert.Equal(newer, rows.Rows[0]["warrantynum"]);
                 Assert.Equal(older, rows.Rows[1]["warrantynum"]);
+                Assert.Equal(new[] { "warrantynum", "无条形码", "产品型号", "报修天数", "报修原因" },
+                    grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
                 foreach (DataGridViewColumn column in grid.Columns)
                 {
                     Assert.True(rows.Columns.Contains(column.DataPropertyName), column.DataPropertyName);

@@ -68,7 +68,7 @@ namespace Com.TELMEBEX.AppCode.Customer
 							if ( listCF[i].ColumnValue != null && listCF[i].ColumnValue.Trim().Length >0)
 							{
 							
-									Regex regmobile =  new Regex(@"^((\(\d{3}\))|(\d{3}\-))?13[0-9]\d{8}|15[0|9|1|2]\d{8}|18[7|9]\d{8}|18[0|5|6]\d{8}|18[2|3|4]\d{8}$");
+									Regex regmobile =  new Regex(@"^((\(\d{3}\))|(\d{3}\-))?(13[0-9]\d{8}|15[0|9|1|2]\d{8}|18[7|9]\d{8}|18[0|5|6]\d{8}|18[2|3|4]\d{8}|0\d{2,3}\d{7,8})$");
 			
 									string mobile = listCF[i].ColumnValue.Replace("+86-","").Replace("+86 ","").Replace("+86－","").Replace("+86－","").Replace("+086-","").Replace("+086－","");
 							
@@ -101,7 +101,7 @@ namespace Com.TELMEBEX.AppCode.Customer
 						case "hm009": 
 							if (listCF[i].ColumnValue != null && listCF[i].ColumnValue.Trim().Length >0)
 							{
-								Regex regemail = new Regex(@"^[-_A-Za-z0-9]+@([_A-Za-z0-9]+\.)+[A-Za-z0-9]{2,3}$");
+								Regex regemail = new Regex(@"^[-_.A-Za-z0-9]+@([-_A-Za-z0-9]+\.)+[A-Za-z0-9]{2,}$");
 								if (regemail.IsMatch(listCF[i].ColumnValue))
 
 								{
@@ -1023,6 +1023,7 @@ namespace Com.TELMEBEX.AppCode.Customer
 				catch
 				{
 					MessageBox.Show("导出客户数据失败，请关闭同名文件，然后在尝试！","我稻客IT服务台",MessageBoxButtons.OK,MessageBoxIcon.Warning); 
+					return;
 				}
 				dt = null;
 			}
@@ -1213,7 +1214,7 @@ namespace Com.TELMEBEX.AppCode.Customer
 		public bool deleteCFtmp()
 		{	
 
-			this.Function = "InportData";		
+			this.Function = "deleteCFtmp";		
 			this.JsonData = "{data: memberid ='" + string.Format("{0}",PubShare.Memberid) + "'}";	
 			this.JsonCondition = "{condition:' memberid = '" + string.Format("{0}",PubShare.Memberid) + "' '}";
 

@@ -52,6 +52,7 @@ namespace Com.TELMEBEX.AppCode.Salerecord {
 				+ ",\"TABLENAME\" : \"(" + vwhere + ") t left join CF a on t.seeid = a.seeid\""
 				+ "}";
 			DataTable dtInfo = SearchList();
+            vwhere = "";
 			return dtInfo;
 		}
 

@@ -95,7 +95,7 @@ namespace Com.TELMEBEX.AppCode.Warranty
         public bool UpdateWarranty(string function, WarrantyEntity warrantyEntity, string vwhere)
         {
             Function = function;
-            JsonCondition = "{\"where\":\"" + string.Format(" memberid='{0}' and seeid='{1}'", PubShare.Memberid, vwhere) + "\"}";
+            JsonCondition = ObjectToJson(new { where_memberid = PubShare.Memberid, where_seeid = vwhere });
             JsonData = ObjectToJson(warrantyEntity);
             JsonData = PubShare.ToDBC(JsonData);
             int reval = ExecuteDatabase();

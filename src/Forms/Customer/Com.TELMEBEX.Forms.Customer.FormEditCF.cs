@@ -66,21 +66,25 @@ namespace Com.TELMEBEX.Forms.Customer
 
         private void BtnCancleMouseLeave(object sender, EventArgs e)
         {
+            if (this.btnCancle.BackgroundImage != null) this.btnCancle.BackgroundImage.Dispose();
             this.btnCancle.BackgroundImage = new Bitmap(Application.StartupPath + "/images/btn_cancel_off.gif");
         }
 
         private void BtnCancleMouseMove(object sender, MouseEventArgs e)
         {
+            if (this.btnCancle.BackgroundImage != null) this.btnCancle.BackgroundImage.Dispose();
             this.btnCancle.BackgroundImage = new Bitmap(Application.StartupPath + "/images/btn_cancel_on.gif");
         }
 
         private void BtnSubmitMouseLeave(object sender, EventArgs e)
         {
+            if (this.btnSubmit.BackgroundImage != null) this.btnSubmit.BackgroundImage.Dispose();
             this.btnSubmit.BackgroundImage = new Bitmap(Application.StartupPath + "/images/btn_submit_off.gif");
         }
 
         private void BtnSubmitMouseMove(object sender, MouseEventArgs e)
         {
+            if (this.btnSubmit.BackgroundImage != null) this.btnSubmit.BackgroundImage.Dispose();
             this.btnSubmit.BackgroundImage = new Bitmap(Application.StartupPath + "/images/btn_submit_on.gif");
         }
 
@@ -343,6 +347,7 @@ namespace Com.TELMEBEX.Forms.Customer
 
         private void setActModo()
         {
+            if (this.lblactModo.Image != null) this.lblactModo.Image.Dispose();
             switch (act)
             {
                 case "View":

@@ -147,6 +147,7 @@ namespace Com.TELMEBEX.Forms.Customer
 
         private void setActModo()
         {
+            if (lblactModo.Image != null) lblactModo.Image.Dispose();
             switch (act)
             {
                 case "edit":
@@ -333,7 +334,7 @@ namespace Com.TELMEBEX.Forms.Customer
                 {
                     if (memos.Length > 120)
                     {
-                        memos = PubShare.ToSBC(memos).Substring(1, 120);
+                        memos = PubShare.ToSBC(memos).Substring(0, 120);
                     }
                 }
                 if (oFService.ExecuteCFEntity(paramList, memos, act.Equals("edit") ? "modify" : act))
@@ -348,6 +349,7 @@ namespace Com.TELMEBEX.Forms.Customer
                         var warrantyForm = new FormWarranty() { };
                         
                         warrantyForm.ShowDialog();
+                        warrantyForm.Dispose();
                         ShowAlert();
                         warrantyForm = null;
                         WarrantyService.current_seeid = null;
@@ -371,12 +373,13 @@ namespace Com.TELMEBEX.Forms.Customer
             sysParamService = null;
             if (alert.Equals("T"))
             {
-                var firstAlert = new FormFirstNotice() { };
-                if (firstAlert.ShowDialog() == DialogResult.OK)
+                using (var firstAlert = new FormFirstNotice() { })
                 {
-                    return;
+                    if (firstAlert.ShowDialog() == DialogResult.OK)
+                    {
+                        return;
+                    }
                 }
-                firstAlert = null;
             }
             else
             {
@@ -516,8 +519,8 @@ namespace Com.TELMEBEX.Forms.Customer
             else
             {
                 WinControl.AddTextBoxColumn("产品编号1", dgvSalerecord,
-                                            "produceid‎1",
-                                            "produceid‎1", 80,
+                                            "produceid",
+                                            "produceid", 80,
                                             true);
             }
 
@@ -577,10 +580,10 @@ namespace Com.TELMEBEX.Forms.Customer
                 WinControl.SetDataGridViewStyle(dgvWarranty);
                 WinControl.AddTextBoxColumn("编号", dgvWarranty, "warrantynum", "warrantynum", 85, true,
                                             DataGridViewAutoSizeColumnMode.Fill);
-                WinControl.AddTextBoxColumn("", dgvWarranty, "produceid", "无条形码‎", 90, true);
-                WinControl.AddTextBoxColumn("", dgvWarranty, "personnel", "产品型号", 100, true);
-                WinControl.AddTextBoxColumn("", dgvWarranty, "begindate", "报修天数", 100, true);
-                WinControl.AddTextBoxColumn("", dgvWarranty, "enddate", "报修原因", 100, true,
+                WinControl.AddTextBoxColumn("", dgvWarranty, "无条形码", "produceid", 90, true);
+                WinControl.AddTextBoxColumn("", dgvWarranty, "产品型号", "personnel", 100, true);
+                WinControl.AddTextBoxColumn("", dgvWarranty, "报修天数", "begindate", 100, true);
+                WinControl.AddTextBoxColumn("", dgvWarranty, "报修原因", "enddate", 100, true,
                                             DataGridViewAutoSizeColumnMode.Fill);
             }
         }
