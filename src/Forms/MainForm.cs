@@ -752,9 +752,12 @@ namespace Com.TELMEBEX.Forms
 			    string backValue3 = WebHttpOperator.WebClientForDownload(uri1);
 			    if (backValue3 != null && backValue3.Length >= 10)
 			    {
-				    // The text must contain 联系人: before 广告网址: and be at least 10 characters. For
+				    // The label is set only when the text holds 联系人: before 广告网址:. For
 				    // "..联系人:ABC广告网址:XYZ" the label shows ABC and GG3Url becomes XYZ.
-				    toolStripStatusLabel3.Text = backValue3.Substring(backValue3.IndexOf("联系人:"), backValue3.IndexOf("广告网址:") - backValue3.IndexOf("联系人:")).Replace("联系人:", "");
+				    if (backValue3.IndexOf("联系人:") >= 0 && backValue3.IndexOf("广告网址:") > backValue3.IndexOf("联系人:"))
+				    {
+					    toolStripStatusLabel3.Text = backValue3.Substring(backValue3.IndexOf("联系人:"), backValue3.IndexOf("广告网址:") - backValue3.IndexOf("联系人:")).Replace("联系人:", "");
+				    }
 				    if (backValue3 != null && backValue3.ToLower().IndexOf("广告网址:".ToLower()) >= 0)
 				    {
 					    GG3Url = backValue3.Substring(backValue3.IndexOf("广告网址:"), backValue3.Length - backValue3.IndexOf("广告网址:")).Replace("广告网址:", "");

@@ -1,20 +1,20 @@
 # Stand-in for the SMS gateway behind App.config SmsServiceUrl (http://127.0.0.1:18081/), the
-# vendor's HTTP interface that SysService.GetSmsNum and SendSms call: GetCheckCodeAction hands out a
-# check code, GetSmsNumAction takes it back (Base64) and answers the balance with the code for the
-# send, SendSmsAction takes that code and sends one message. It keeps a balance that each send
-# lowers, refuses at zero, and logs each message it accepts on stdout.
+# vendor's HTTP interface that SysService.GetSmsNum and SendSms call: GetCheckCodeAction hands a
+# member a check code, GetSmsNumAction takes it back (Base64) from that member and answers the
+# balance with the code for the send, SendSmsAction takes that code and sends one message. It keeps
+# a balance that each send lowers, refuses at zero, and logs each message it accepts on stdout.
 # Start: /usr/bin/python3 stubs/SmsGateway/gateway.py [balance, default 100] [port, default 18081]
 import base64, secrets, sys, time
 from http.server import BaseHTTPRequestHandler, HTTPServer
 from urllib.parse import parse_qs, urlsplit
 
 balance = int(sys.argv[1]) if len(sys.argv) > 1 else 100
-codes = set()
+codes = {}
 
 
-def issue():
+def issue(member):
     code = secrets.token_hex(4).upper()
-    codes.add(code)
+    codes[code] = member
     return code
 
 
@@ -23,8 +23,8 @@ def taken(q):
         code = base64.b64decode(q.get("checkCode", "")).decode()
     except ValueError:
         return False
-    if code in codes:
-        codes.remove(code)
+    if code in codes and codes[code] == q.get("memberid"):
+        del codes[code]
         return True
     return False
 
@@ -36,10 +36,10 @@ class Gateway(BaseHTTPRequestHandler):
         q = {k: v[0] for k, v in parse_qs(url.query, encoding="gb2312").items()}
         action = url.path.rsplit("/", 1)[-1]
         if action == "GetCheckCodeAction.action":
-            reply = issue()
+            reply = issue(q.get("memberid"))
         elif action == "GetSmsNumAction.action":
             # SysService reads it with PubShare.GetJsonkey, which splits on commas and colons.
-            reply = "{'smsNum':'%d','checkCode':'%s','flag':'1'}" % (balance, issue()) if taken(q) else "{'flag':'0'}"
+            reply = "{'smsNum':'%d','checkCode':'%s','flag':'1'}" % (balance, issue(q.get("memberid"))) if taken(q) else "{'flag':'0'}"
         elif action == "SendSmsAction.action":
             if not taken(q):
                 reply = "checkcode error"

@@ -70,7 +70,9 @@ namespace Com.TELMEBEX.Tests
             }
             FormLogin again = new FormLogin();
             Assert.Equal("admin", Field<TextBox>(again, "txtUserName").Text);
-            Assert.Equal("secret", Field<TextBox>(again, "txtUserPass").Text);
+            // only the user name is remembered: the password is neither filled in nor kept in UserConfig.xml
+            Assert.Equal("", Field<TextBox>(again, "txtUserPass").Text);
+            Assert.DoesNotContain(Base64.EncodeBase64("secret"), File.ReadAllText(Path.Combine(Application.StartupPath, "UserConfig.xml")));
             main.Close();
             Application.DoEvents();
         }

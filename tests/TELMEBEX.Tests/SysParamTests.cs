@@ -135,6 +135,9 @@ namespace Com.TELMEBEX.Tests
             Assert.Equal(1, Fresh.ClosingMessageBoxes(() => Assert.False(service.Addparam(entity))));   // the name is there already
             SysParamService.dtSysParam = null;
             Assert.Equal("8", service.GetParamList(ParamEnum.Param_Base).Select("PARAMNAME='序号'").Single()["PARAMVALUE"]);
+            // another group is read as asked for, and the next call for the base group reads that group again
+            Assert.Equal(new[] { ParamEnum.Param_Menu }, service.GetParamList(ParamEnum.Param_Menu).Select().Select(r => r["PARAMGROUP"].ToString()).Distinct());
+            Assert.Single(service.GetParamList(ParamEnum.Param_Base).Select("PARAMNAME='序号'"));
         }
 
         [Fact]

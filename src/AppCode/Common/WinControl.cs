@@ -37,7 +37,7 @@ namespace Com.TELMEBEX.AppCode.Common
             // This sizes only the rows present at the time of the call. Rows added afterwards are
             // not resized by it.
             dgv.AutoResizeRows(DataGridViewAutoSizeRowsMode.AllCells);
-            dgv.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.None);
+            dgv.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
 
             dgv.RowHeadersWidth = 30;
             dgv.RowHeadersVisible = true;
@@ -259,7 +259,11 @@ namespace Com.TELMEBEX.AppCode.Common
             // must begin with a path separator, for example "\\edit.png". The picture is scaled to
             // 16 x 16 whatever its original size. A missing or unreadable file throws here, and
             // nothing in this method catches it.
-            Image image = (Image)new Bitmap(new Bitmap(Application.StartupPath + ImageName), 16, 16);
+            Image image;
+            using (Bitmap file = new Bitmap(Application.StartupPath + ImageName))
+            {
+                image = (Image)new Bitmap(file, 16, 16);
+            }
             // This is the picture shown in cells that have no value of their own.
             dgvc.Image = image;
 
@@ -289,7 +293,11 @@ namespace Com.TELMEBEX.AppCode.Common
         public static void AddImageColumn(string ColumnName, DataGridView dgv, string DataPropertyName, string HeaderText, string ImageName, int Width, bool Visible, bool Frozen)
         {
             DataGridViewImageColumn dgvc = new DataGridViewImageColumn(false);
-            Image image = (Image)new Bitmap(new Bitmap(Application.StartupPath + ImageName), 16, 16);
+            Image image;
+            using (Bitmap file = new Bitmap(Application.StartupPath + ImageName))
+            {
+                image = (Image)new Bitmap(file, 16, 16);
+            }
             dgvc.Image = image;
 
             dgvc.Name = ColumnName.Length > 0 ? ColumnName : "ImageColumn";

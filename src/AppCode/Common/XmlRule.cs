@@ -102,9 +102,9 @@ namespace Com.TELMEBEX.AppCode.Common
 				XmlOperator ctl = new XmlOperator(_xmlFilePath);
 				try{
 					return ctl.GetXmlNodeAttributeValue(xmlNode,Properties);
-				}catch(Exception ex)
+				}catch(Exception)
 				{
-					return ex.Message;
+					return "";
 				}finally
 				{
 					if(ctl!=null)
@@ -134,9 +134,9 @@ namespace Com.TELMEBEX.AppCode.Common
 					// or the expression no longer parses.
 					string _strNew = string.Format("{0}[@{1}='{2}']",xmlNode,Properties,PropertiesValues);
 					return ctl.GetXmlNodeValue(_strNew);
-				}catch(Exception ex)
+				}catch(Exception)
 				{
-					return ex.Message;
+					return "";
 				}finally
 				{
 					if(ctl!=null)

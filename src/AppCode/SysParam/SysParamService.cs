@@ -77,16 +77,14 @@ namespace Com.TELMEBEX.AppCode.SysParam
             return iResult > 0;
         }
         /// <summary>
-        /// Static cache shared by every instance. It holds rows of whichever group was loaded
-        /// first.
+        /// Static cache shared by every instance. It holds the rows of the group loaded last.
         /// </summary>
         public static DataTable dtSysParam = null;
         [MethodImpl(MethodImplOptions.NoInlining)]
         public DataTable GetParamList(string paramgroup)
         {
-            // The query runs again only while the cache is null or empty. Once it holds rows,
-            // later calls return it whatever group they pass.
-            if (dtSysParam == null || dtSysParam.Rows.Count <= 0)
+            // The query runs again while the cache is null or empty, or holds another group.
+            if (dtSysParam == null || dtSysParam.Rows.Count <= 0 || !dtSysParam.Rows[0]["PARAMGROUP"].ToString().Equals(paramgroup))
             {
                 this.Function = "Web.TELMEBEX.AppCode.SysParam.SysParamService.GetParamList";
                 this.JsonCondition = "MEMBERID='{{MEMBERID}}'" + string.Format(" and PARAMGROUP = '{1}'", PubShare.Memberid, EscapeSql(paramgroup)) + "";
@@ -194,7 +192,7 @@ namespace Com.TELMEBEX.AppCode.SysParam
 
             // The first SELECT adds one blank row before the column rows, and the result's column
             // names come from that first SELECT.
-            this.JsonCondition = "SELECT ''字段名,'' caption,''字段名,'' tablename from dual union all " + string.Format("SELECT distinct {0}", sColumns) + "";
+            this.JsonCondition = "SELECT ''字段名,'' caption,''字段名,'' tablename,'' data_type from dual union all " + string.Format("SELECT distinct {0}", sColumns) + "";
 
             DataTable dtRule = SearchList();
 

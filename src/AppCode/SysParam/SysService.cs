@@ -146,7 +146,7 @@ namespace Com.TELMEBEX.AppCode.SysParam
         public static String GetSmsNum()
         {
             String random = PubShare.GetRandom();
-            String url = string.Format(@"{0}extends/interface/GetCheckCodeAction.action?memberid={1}", SmsServiceUrl, random);
+            String url = string.Format(@"{0}extends/interface/GetCheckCodeAction.action?memberid={1}", SmsServiceUrl, PubShare.Memberid);
             string resultcode1 = WebHttpOperator.WebClientForDownload(url);
             // A reply shorter than 5 characters is treated as no check code, and the method
             // returns null.
@@ -206,7 +206,7 @@ namespace Com.TELMEBEX.AppCode.SysParam
                     }
                     WebHttpOperator.WebClientForUpload(stringBuilder.ToString(), filename);
                 }
-                list.Dispose();
+                if (list != null) list.Dispose();
             }
         }
     }

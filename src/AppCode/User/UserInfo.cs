@@ -109,7 +109,7 @@ namespace Com.TELMEBEX.AppCode.User
             else
             {
                 MessageBox.Show("用户注册失败！请联系技术支持人员。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return true;
+                return false;
             }
         }
 
@@ -132,7 +132,6 @@ namespace Com.TELMEBEX.AppCode.User
         public bool UserLogin(UserEntity objUser)
         {
             this.Function = "userInfo";
-            string userPass = objUser.UserPass;
             if (objUser.UserPass.Length > 0)
             {
                 objUser.UserPass = MD5.HashString(objUser.UserPass);
@@ -141,7 +140,8 @@ namespace Com.TELMEBEX.AppCode.User
             DataTable tb = this.SearchList();
             if (tb != null && tb.Rows.Count > 0)
             {
-                objUser.UserPass = Base64.EncodeBase64(userPass);
+                // 只记住用户名，密码不存入本地配置文件
+                objUser.UserPass = "";
                 PubShare.UserName = objUser.UserName;
                 PubShare.SaveUserXml(objUser);
                 return true;
@@ -171,7 +171,7 @@ namespace Com.TELMEBEX.AppCode.User
             else
             {
                 MessageBox.Show("修改个人信息失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return true;
+                return false;
             }
         }
 
@@ -197,7 +197,7 @@ namespace Com.TELMEBEX.AppCode.User
             else
             {
                 MessageBox.Show("修改用户密码失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return true;
+                return false;
             }
         }
 
