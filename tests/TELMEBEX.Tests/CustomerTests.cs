@@ -187,18 +187,6 @@ namespace Com.TELMEBEX.Tests
             Assert.Equal(1, Rows("").Rows.Count);
         }
 
-        static bool Released(System.Drawing.Image image)
-        {
-            try
-            {
-                return image.Width < 0;
-            }
-            catch (ArgumentException)
-            {
-                return true;
-            }
-        }
-
         [Fact]
         public void HoverAndModeSwitchReleaseTheImagesTheyReplace()
         {

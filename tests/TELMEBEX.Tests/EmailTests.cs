@@ -41,7 +41,7 @@ namespace Com.TELMEBEX.Tests
             EmailSendService.Tid = "";
             new SysParamService().GetParamList(ParamEnum.Param_Base);
             SysParamService.dtSysParam.Select("PARAMNAME='C20'")[0]["PARAMVALUE"] = "0";
-            foreach (string[] c in new[] { new[] { "张三", "zhangsan@example.com" }, new[] { "李四", "lisi@example.org" }, new[] { "王五", "" } })
+            foreach (string[] c in new[] { new[] { "张三", "zhangsan@example.com" }, new[] { "李四", "10001@qq.com" }, new[] { "王五", "" } })
             {
                 new CFService().ExecuteCFEntity(new List<ColumnEntity> { new ColumnEntity { ColumnName = "hm001", ColumnValue = c[0] },
                     new ColumnEntity { ColumnName = "hm009", ColumnValue = c[1] }, new ColumnEntity { ColumnName = "hm024", ColumnValue = "添加" } }, "", "add");
@@ -108,11 +108,13 @@ namespace Com.TELMEBEX.Tests
             {
                 ListBox customers = Field<ListBox>(form, "listBox1");
                 Assert.Equal(3, customers.Items.Count);
+                Assert.Equal("", Field<TextBox>(form, "txtMailTo").Text);
+                customers.SelectedIndex = 0;
                 customers.SelectedIndex = 1;
                 customers.SelectedIndex = 2;
                 to = Field<TextBox>(form, "txtMailTo").Text;
             }, a, b);
-            Assert.Equal("zhangsan@example.com;lisi@example.org;", to);
+            Assert.Equal("zhangsan@example.com;10001@qq.com;", to);
             Assert.Equal(new[] { "提示" }, boxes.ToArray());
             DataRow sent = Log()[0];
             Assert.Equal("1", sent["SENDFLAG"]);
@@ -175,7 +177,7 @@ namespace Com.TELMEBEX.Tests
         }
 
         [Fact]
-        public void NoAccountOrAnAddressWithoutAtStopsTheSendUnlogged()
+        public void NoAccountOrABadAddressStopsTheSendAndAFailedSendKeepsTheForm()
         {
             Reset(null);
             Assert.Equal(new[] { "邮件帐号信息不完整" }, Send("lisi@example.org", f => { }).ToArray());
@@ -184,6 +186,23 @@ namespace Com.TELMEBEX.Tests
             Reset("sales@example.com");
             Assert.Equal(new[] { "提示" }, Send("lisi.example.org", f => { }).ToArray());
             Assert.Empty(Log());
+
+            // a server that does not answer: the failure is logged and the form stays open with its inputs
+            UCEmail uc = new UCEmail();
+            Field<TextBox>(uc, "txtEmailUser").Text = "sales@example.com";
+            Field<TextBox>(uc, "txtEmailSmtp").Text = "127.0.0.2";
+            Answering(DialogResult.OK, () => Call(uc, "BtnSaveSetClick", null, null));
+            using (FormEmail form = new FormEmail())
+            {
+                form.Show();
+                Field<TextBox>(form, "txtMailTo").Text = "lisi@example.org";
+                Field<TextBox>(form, "txtEmailTitle").Text = "价目表";
+                Field<TextBox>(form, "txtEmailContent").Text = "您好";
+                Assert.Equal(new[] { "提示" }, Answering(DialogResult.OK, () => Call(form, "BtnSendEmailClick", null, null)).ToArray());
+                Assert.Equal(DialogResult.None, form.DialogResult);
+                Assert.Equal("价目表", Field<TextBox>(form, "txtEmailTitle").Text);
+            }
+            Assert.Equal("0", Log()[0]["SENDFLAG"]);
 
             // SendMail logs in with the text before '@' and takes it without a check.
             Reset("sales");

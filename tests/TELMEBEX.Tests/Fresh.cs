@@ -93,6 +93,19 @@ namespace Com.TELMEBEX.Tests
             }
         }
 
+        /// <summary>True once the image is disposed: GDI+ then refuses to read it.</summary>
+        public static bool Released(System.Drawing.Image image)
+        {
+            try
+            {
+                return image.Width < 0;
+            }
+            catch (ArgumentException)
+            {
+                return true;
+            }
+        }
+
         public static bool IsMessageBox(Form form)
         {
             return form.GetType().FullName.Contains("MessageBox");

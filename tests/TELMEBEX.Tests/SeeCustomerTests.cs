@@ -65,6 +65,10 @@ namespace Com.TELMEBEX.Tests
             form.Show();
             ComboBox customer = Field<ComboBox>(form, "cmbCustom");
             Assert.Equal("张三商行", ((DataRowView)customer.Items[0])["cf03"]);
+            // a cleared selection picks no customer
+            customer.SelectedIndex = 0;
+            customer.SelectedIndex = -1;
+            Assert.Equal("", FormSeeCustomer.seeid1);
             customer.Text = "张三商行";
             Field<ComboBox>(form, "cmbCustLevel").Text = "重要";
             Field<CheckBox>(form, "chkWeight").Checked = true;
@@ -112,6 +116,18 @@ namespace Com.TELMEBEX.Tests
                 Assert.Contains("上门安装", detail.Text);
                 Assert.Equal(2, Listed(uc, "BtnThirtyClick").Rows.Count);
                 Assert.Equal(1, Listed(uc, "BtnSevenClick").Rows.Count);
+                // a staff name typed in the box, not picked from its list
+                ComboBox staff = Field<ComboBox>(uc, "cmbCustom");
+                staff.SelectedIndex = -1;
+                staff.Text = "李四";
+                Assert.Equal(0, Listed(uc, "BtnThirtyClick").Rows.Count);
+                staff.Text = "";
+                Listed(uc, "BtnSevenClick");
+                // hovering a button releases the picture it replaces
+                Call(uc, "BtnTodayMouseMove", null, null);
+                System.Drawing.Image hovered = Field<Button>(uc, "btnToday").BackgroundImage;
+                Call(uc, "BtnTodayMouseLeave", null, EventArgs.Empty);
+                Assert.True(Released(hovered));
 
                 // a double-clicked row opens 客户详细信息 filled in with its customer
                 string shown = null;

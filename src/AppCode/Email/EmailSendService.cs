@@ -189,6 +189,12 @@ namespace Com.TELMEBEX.AppCode.Email
                 MessageBox.Show(xy.Message + "请邮件配置输入是否有误，如果有误，请修改配置重新发送！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return null;
             }
+            finally
+            {
+                // Disposing the message closes the attachment files.
+                mm.Dispose();
+                sc.Dispose();
+            }
 
 
 

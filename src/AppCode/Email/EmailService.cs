@@ -14,7 +14,7 @@ namespace Com.TELMEBEX.AppCode.Email
             objEmail.Username = PubShare.UserName;
             objEmail.Flag = "1";
             JsonData = ObjectToJson(objEmail);
-            JsonCondition = "{\"vmemberid\":\"" + PubShare.Memberid + "\",\"dqrylogin\":\"" + objEmail.EmailUser + "\"}";
+            JsonCondition = "{\"vmemberid\":\"" + PubShare.Memberid + "\",\"dqrylogin\":\"" + objEmail.Username + "\"}";
             int result = ExecuteDatabase();
             if (result > 0)
             {

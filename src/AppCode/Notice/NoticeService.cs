@@ -49,10 +49,9 @@ namespace Com.TELMEBEX.AppCode.Notice
         //新增提示
         public bool AddNotice2(string noticecontent, string datestr, string vwhere)
         {
-            JsonData = "{\"noticecontent\":\"" + noticecontent + "\", \"datestr\":\"" +
-                datestr + "\"}";
+            JsonData = ObjectToJson(new { noticecontent = noticecontent, datestr = datestr });
             Function = "AddNoticeByWhere";
-            JsonCondition = "{\"vwhere\":\"" + vwhere + "\"}";
+            JsonCondition = ObjectToJson(new { vwhere = vwhere });
             int result = ExecuteDatabase();
             return result > 0;
         }
@@ -60,10 +59,9 @@ namespace Com.TELMEBEX.AppCode.Notice
         //新增提示
         public bool AddNotice1(string datestr, string columnname, string mapfield)
         {
-            JsonData = " {\"vmemberid\":\"" + PubShare.UserName + "\", \"datestr\":\"" +
-                datestr + "\", \"txndate\":\"" + PubShare.GetDateString() + "\", \"columnname\":\"" + columnname + "\",\"mapfield\":\"" + mapfield + "\"}";
+            JsonData = ObjectToJson(new { vmemberid = PubShare.Memberid, datestr = datestr, txndate = PubShare.GetDateString(), columnname = columnname, mapfield = mapfield });
             Function = "AddNoticeByYQMap";
-            JsonCondition = "{\"vwhere\":\"" + mapfield + "\"}";
+            JsonCondition = ObjectToJson(new { vwhere = mapfield });
             int result = ExecuteDatabase();
             return result > 0;
         }

@@ -35,10 +35,14 @@ namespace Com.TELMEBEX.Forms.Email
             string CFType = "hm001 as CFName,coalesce(nullif(hm009,''),'E-Mail未知') as MailAdds";
             string sIDTree = "";
             listBox1.DisplayMember = "CFName";
-            // ListBox1SelectedIndexChanged reads the MailAdds value through SelectedValue. The
-            // members are set first, since binding the data already selects the first row.
+            // ListBox1SelectedIndexChanged reads the MailAdds value through SelectedValue. Binding
+            // selects the first row, so the handler is off until that selection is cleared: only
+            // a customer the user picks becomes a recipient.
             listBox1.ValueMember = "MailAdds";
+            listBox1.SelectedIndexChanged -= new EventHandler(ListBox1SelectedIndexChanged);
             listBox1.DataSource = cfsrv.GetCFList(CFType, sIDTree);
+            listBox1.ClearSelected();
+            listBox1.SelectedIndexChanged += new EventHandler(ListBox1SelectedIndexChanged);
             cfsrv = null;
 
             // When regFlag is 1 the caller has put a recipient in sSendObject. Otherwise a saved
@@ -188,8 +192,12 @@ namespace Com.TELMEBEX.Forms.Email
             emaillogsrv = null;
             em = null;
 
-            // When the form is shown with ShowDialog, this closes it after either outcome.
-            DialogResult = DialogResult.OK;
+            // When the form is shown with ShowDialog, this closes it after a sent mail; after a
+            // failed one it stays open with its inputs for another try.
+            if (RSendMail != null && RSendMail.Equals("OK"))
+            {
+                DialogResult = DialogResult.OK;
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -198,14 +206,14 @@ namespace Com.TELMEBEX.Forms.Email
             string strSendObject = txtMailTo.Text.Trim();
             string[] arySendObject = strSendObject.Split(new char[] { ';' });
 
-            Regex oRegex = new Regex(@"(%)|(\^)|(<+)|(>+)|(\*+)|([a-zA-Z]+\.?[a-zA-Z]*@[a-zA-Z]*\.[a-zA-Z]*)");
+            Regex oRegex = new Regex(@"[-_.a-zA-Z0-9]+@[-_a-zA-Z0-9]+\.[a-zA-Z0-9]+");
             bool bCheckSendObject = true;
             for (int i = 0; i < arySendObject.Length; i++)
             {
                 if (arySendObject[i] != null && arySendObject[i].Trim().Length > 0)
                 {
-                    // IsMatch succeeds when any part of the entry matches. Blank entries, such as
-                    // the one after a trailing ';', are skipped above.
+                    // IsMatch succeeds when the entry holds an address, so "Name <a@b.cn>" passes.
+                    // Blank entries, such as the one after a trailing ';', are skipped above.
                     if (!oRegex.IsMatch(arySendObject[i]))
                     {
                         bCheckSendObject = false;

@@ -78,9 +78,9 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 			// 
 			// lblCustType
 			// 
-			this.lblCustType.Location = new System.Drawing.Point(259, 58);
+			this.lblCustType.Location = new System.Drawing.Point(38, 58);
 			this.lblCustType.Name = "lblCustType";
-			this.lblCustType.Size = new System.Drawing.Size(47, 23);
+			this.lblCustType.Size = new System.Drawing.Size(74, 23);
 			this.lblCustType.TabIndex = 2;
 			this.lblCustType.Text = "客户类型";
 			// 
@@ -94,9 +94,9 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 			// 
 			// lblCustLevel
 			// 
-			this.lblCustLevel.Location = new System.Drawing.Point(38, 58);
+			this.lblCustLevel.Location = new System.Drawing.Point(259, 58);
 			this.lblCustLevel.Name = "lblCustLevel";
-			this.lblCustLevel.Size = new System.Drawing.Size(74, 23);
+			this.lblCustLevel.Size = new System.Drawing.Size(47, 23);
 			this.lblCustLevel.TabIndex = 4;
 			this.lblCustLevel.Text = "客户等级";
 			// 

@@ -282,7 +282,7 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 			CFService cfService = new CFService();
 			
 			// Remembered so Save can target the customer picked here.
-			seeid1 = cmbCustom.SelectedValue.ToString();
+			seeid1 = Convert.ToString(cmbCustom.SelectedValue);
 			DataTable dt = cfService.GetCFs("where cf01 ='"+ SqlText(seeid1) +"'");
 			if(dt != null && dt.Rows.Count > 0)
 			{

@@ -78,12 +78,14 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
             // No control sets "从会员分类查看"; every button's methodflag lists through the staff branch.
             if (methodflag == "从会员分类查看")
             {
-                where = "in (select tid from ffs_policy_propose where"; 
+                where = "in (select tid from ffs_policy_propose where 1=1"; 
                 field = "tid";//根据会员名称查询出会员tid
                 if (cmbCustom.Text != null && cmbCustom.Text.Trim().Length > 0)
                 {
-                    seeid = cmbCustom.SelectedValue.ToString();
-                    where = where + " ispcsee=1 and polid='" + seeid.Replace("'", "''") + "'";
+                    // A typed name that no item matches has no SelectedValue; the name is then
+                    // taken as typed, since the list shows the value it holds.
+                    seeid = (cmbCustom.SelectedValue ?? cmbCustom.Text.Trim()).ToString();
+                    where = where + " and ispcsee=1 and polid='" + seeid.Replace("'", "''") + "'";
                 }
                 where = where + " and  seetime>='" + begdate + "' and seetime<'" + enddate + "'";//查看了会员分类的会员
                 where = where + " and cf_isdel=0";
@@ -94,7 +96,7 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
                 field = "tid";//根据员工号查询出会员tid
                 if (cmbCustom.Text != null && cmbCustom.Text.Trim().Length > 0)
                 {
-                    seeid = cmbCustom.SelectedValue.ToString();
+                    seeid = (cmbCustom.SelectedValue ?? cmbCustom.Text.Trim()).ToString();
                     where = where + " and ispsee=1 and seeid='" + seeid.Replace("'", "''") + "'";
                 }
                 where = where + " and  seetime>='" + begdate + "' and seetime<'" + enddate + "'";//查看了员工号的会员
@@ -350,60 +352,72 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
         //主表格添加序列号
         private void DgvSeeCustomerRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
-            SolidBrush brush = new SolidBrush(dgvSeeCustomer.RowHeadersDefaultCellStyle.ForeColor);
-            // Each row header shows a 1-based row number, drawn 10 pixels across and 4 pixels down
-            // from the row's corner.
-            e.Graphics.DrawString((e.RowIndex + 1).ToString(System.Globalization.CultureInfo.CurrentUICulture), dgvSeeCustomer.DefaultCellStyle.Font,
-                       brush, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 4);
+            using (SolidBrush brush = new SolidBrush(dgvSeeCustomer.RowHeadersDefaultCellStyle.ForeColor))
+            {
+                // Each row header shows a 1-based row number, drawn 10 pixels across and 4 pixels down
+                // from the row's corner.
+                e.Graphics.DrawString((e.RowIndex + 1).ToString(System.Globalization.CultureInfo.CurrentUICulture), dgvSeeCustomer.DefaultCellStyle.Font,
+                           brush, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 4);
+            }
         }
         //鼠标离开按钮
         private void BtnTodayMouseLeave(object sender, EventArgs e)
         {
+            if (btnToday.BackgroundImage != null) btnToday.BackgroundImage.Dispose();
             btnToday.BackgroundImage = new System.Drawing.Bitmap(Application.StartupPath + "/Resources/标准按钮.bmp");
         }
         //鼠标移过按钮
         private void BtnTodayMouseMove(object sender, MouseEventArgs e)
         {
+            if (btnToday.BackgroundImage != null) btnToday.BackgroundImage.Dispose();
             btnToday.BackgroundImage = new System.Drawing.Bitmap(Application.StartupPath + "/Resources/蓝色按钮.bmp");
         }
         //鼠标离开按钮
         private void BtnSevenMouseLeave(object sender, EventArgs e)
         {
+            if (btnSeven.BackgroundImage != null) btnSeven.BackgroundImage.Dispose();
             btnSeven.BackgroundImage = new System.Drawing.Bitmap(Application.StartupPath + "/Resources/标准按钮.bmp");
         }
         //鼠标移过按钮
         private void BtnSevenMouseMove(object sender, MouseEventArgs e)
         {
+            if (btnSeven.BackgroundImage != null) btnSeven.BackgroundImage.Dispose();
             btnSeven.BackgroundImage = new System.Drawing.Bitmap(Application.StartupPath + "/Resources/蓝色按钮.bmp");
         }
         //鼠标离开按钮
         private void BtnThirtyMouseLeave(object sender, EventArgs e)
         {
+            if (btnThirty.BackgroundImage != null) btnThirty.BackgroundImage.Dispose();
             btnThirty.BackgroundImage = new System.Drawing.Bitmap(Application.StartupPath + "/Resources/标准按钮.bmp");
         }
         //鼠标移过按钮
         private void BtnThirtyMouseMove(object sender, MouseEventArgs e)
         {
+            if (btnThirty.BackgroundImage != null) btnThirty.BackgroundImage.Dispose();
             btnThirty.BackgroundImage = new System.Drawing.Bitmap(Application.StartupPath + "/Resources/蓝色按钮.bmp");
         }
         //鼠标离开按钮
         private void BtnSearchMouseLeave(object sender, EventArgs e)
         {
+            if (btnSearch.BackgroundImage != null) btnSearch.BackgroundImage.Dispose();
             btnSearch.BackgroundImage = new System.Drawing.Bitmap(Application.StartupPath + "/Resources/蓝色按钮.bmp");
         }
         //鼠标移过按钮
         private void BtnSearchMouseMove(object sender, MouseEventArgs e)
         {
+            if (btnSearch.BackgroundImage != null) btnSearch.BackgroundImage.Dispose();
             btnSearch.BackgroundImage = new System.Drawing.Bitmap(Application.StartupPath + "/Resources/蓝色按钮.bmp");
         }
         //鼠标离开按钮
         private void BtnSeeCustomerMouseLeave(object sender, EventArgs e)
         {
+            if (btnSeeCustomer.BackgroundImage != null) btnSeeCustomer.BackgroundImage.Dispose();
             btnSeeCustomer.BackgroundImage = new System.Drawing.Bitmap(Application.StartupPath + "/Resources/标准按钮.bmp");
         }
         //鼠标移过按钮
         private void BtnSeeCustomerMouseMove(object sender, MouseEventArgs e)
         {
+            if (btnSeeCustomer.BackgroundImage != null) btnSeeCustomer.BackgroundImage.Dispose();
             btnSeeCustomer.BackgroundImage = new System.Drawing.Bitmap(Application.StartupPath + "/Resources/蓝色按钮.bmp");
         }
         //全选or取消全选
