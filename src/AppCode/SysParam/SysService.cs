@@ -145,7 +145,7 @@ namespace Com.TELMEBEX.AppCode.SysParam
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static String GetSmsNum()
         {
-            String random = PubShare.GetRandom();
+            String random;
             String url = string.Format(@"{0}extends/interface/GetCheckCodeAction.action?memberid={1}", SmsServiceUrl, PubShare.Memberid);
             string resultcode1 = WebHttpOperator.WebClientForDownload(url);
             // A reply shorter than 5 characters is treated as no check code, and the method
