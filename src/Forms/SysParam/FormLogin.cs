@@ -32,7 +32,6 @@ namespace Com.TELMEBEX.Forms.SysParam
             btnExit.Click += delegate { Close(); };
             //上次登录的用户
             txtUserName.Text = PubShare.GetUserConfig("Config/UserName");
-            txtUserPass.Text = Base64.DecodeBase64(PubShare.GetUserConfig("Config/UserPass"));
         }
 
         private void BtnLoginClick(object sender, EventArgs e)
