@@ -127,8 +127,8 @@ namespace Com.TELMEBEX.AppCode.Email
             sc.Host = emailEntity.EmailSmtp;
             // The login name is the text before '@', e.g. user@host logs in as user. Without '@',
             // IndexOf returns -1 and Substring throws before the try below.
-            string EmailFix = emailEntity.EmailUser.Substring(0, emailEntity.EmailUser.IndexOf("@"));
-            sc.Credentials = new NetworkCredential(EmailFix, emailEntity.EmailPwd);
+            string loginName = emailEntity.EmailUser.Substring(0, emailEntity.EmailUser.IndexOf("@"));
+            sc.Credentials = new NetworkCredential(loginName, emailEntity.EmailPwd);
             MailMessage mm = new MailMessage();
             mm.From = new MailAddress(emailEntity.EmailUser);
             foreach (object em in sendEmailEntity.MailTo)
@@ -151,8 +151,7 @@ namespace Com.TELMEBEX.AppCode.Email
 
             if (!String.IsNullOrEmpty(sendEmailEntity.Accessory))
             {
-                string filePath0 = sendEmailEntity.Accessory;
-                string[] filepaths = filePath0.Split(';');
+                string[] filepaths = sendEmailEntity.Accessory.Split(';');
                 for (int i = 0; i < filepaths.Length; i++)
                 {
                     if (!String.IsNullOrEmpty(filepaths[i]))
@@ -184,9 +183,9 @@ namespace Com.TELMEBEX.AppCode.Email
                 sc.Send(mm);
                 return "OK";
             }
-            catch (Exception xy)
+            catch (Exception ex)
             {
-                MessageBox.Show(xy.Message + "请邮件配置输入是否有误，如果有误，请修改配置重新发送！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(ex.Message + "请邮件配置输入是否有误，如果有误，请修改配置重新发送！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return null;
             }
             finally
@@ -229,8 +228,8 @@ namespace Com.TELMEBEX.AppCode.Email
 
             SmtpClient mailClient = new SmtpClient();
             mailClient.Host = smtpHost;
-            mailClient.Port = System.Convert.ToInt32(smtpPort);
-            mailClient.Credentials = new NetworkCredential(mailFromWord[0].ToString(), password);
+            mailClient.Port = smtpPort;
+            mailClient.Credentials = new NetworkCredential(mailFromWord[0], password);
             mailClient.DeliveryMethod = SmtpDeliveryMethod.Network;
             mailClient.EnableSsl = isEnableSsl;
 
@@ -268,12 +267,11 @@ namespace Com.TELMEBEX.AppCode.Email
 
 
             // The message itself is passed as the user-state token of the asynchronous send.
-            object obj = (object)message;
             try
             {
                 // SendAsync returns before delivery. The catch logs only errors raised while
                 // starting the send; delivery errors arrive through the SendCompleted event.
-                mailClient.SendAsync(message, obj);
+                mailClient.SendAsync(message, message);
             }
             catch (Exception ex)
             {
