@@ -14,7 +14,7 @@ using static Com.TELMEBEX.Tests.Fresh;
 
 namespace Com.TELMEBEX.Tests
 {
-    /// <summary>E-mail (J13). Sending needs aiosmtpd on 127.0.0.1:25 (README, .ci/run).</summary>
+    /// <summary>E-mail. Sending needs aiosmtpd on 127.0.0.1:25 (README, .ci/run).</summary>
     public class EmailTests
     {
         /// <summary>Runs action while a timer answers each message box; returns their captions.</summary>
