@@ -32,15 +32,15 @@ namespace Com.TELMEBEX.Forms.Email
         {
             CFService cfsrv = new CFService();
             // GetCFList takes the columns and the condition: every customer's name and e-mail.
-            string CFType = "hm001 as CFName,coalesce(nullif(hm009,''),'E-Mail未知') as MailAdds";
-            string sIDTree = "";
+            string fields = "hm001 as CFName,coalesce(nullif(hm009,''),'E-Mail未知') as MailAdds";
+            string where = "";
             listBox1.DisplayMember = "CFName";
             // ListBox1SelectedIndexChanged reads the MailAdds value through SelectedValue. Binding
             // selects the first row, so the handler is off until that selection is cleared: only
             // a customer the user picks becomes a recipient.
             listBox1.ValueMember = "MailAdds";
             listBox1.SelectedIndexChanged -= new EventHandler(ListBox1SelectedIndexChanged);
-            listBox1.DataSource = cfsrv.GetCFList(CFType, sIDTree);
+            listBox1.DataSource = cfsrv.GetCFList(fields, where);
             listBox1.ClearSelected();
             listBox1.SelectedIndexChanged += new EventHandler(ListBox1SelectedIndexChanged);
             cfsrv = null;
@@ -166,8 +166,8 @@ namespace Com.TELMEBEX.Forms.Email
 
             // Only "OK", which SendMail returns on success, counts. Any other result, null
             // included, is logged with SendFlag "0".
-            string RSendMail = EmailSendService.SendMail(em);
-            if (RSendMail != null && RSendMail.Equals("OK"))
+            string sendResult = EmailSendService.SendMail(em);
+            if (sendResult != null && sendResult.Equals("OK"))
             {
                 // The inputs are cleared only on success, so a failed send leaves them in place
                 // for another try.
@@ -194,7 +194,7 @@ namespace Com.TELMEBEX.Forms.Email
 
             // When the form is shown with ShowDialog, this closes it after a sent mail; after a
             // failed one it stays open with its inputs for another try.
-            if (RSendMail != null && RSendMail.Equals("OK"))
+            if (sendResult != null && sendResult.Equals("OK"))
             {
                 DialogResult = DialogResult.OK;
             }
