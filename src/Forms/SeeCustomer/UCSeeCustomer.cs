@@ -164,8 +164,8 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
         private void BtnSeeCustomerClick(object sender, EventArgs e)
         {
             seeCustomerflag = "seeCustomer";
-            FormSeeCustomer arr_frm = new FormSeeCustomer();
-            if (arr_frm.ShowDialog() == DialogResult.OK)
+            FormSeeCustomer formSeeCustomer = new FormSeeCustomer();
+            if (formSeeCustomer.ShowDialog() == DialogResult.OK)
             {
                 methodflag = "从菜单按钮";
                 WinControl.page = 1;
@@ -249,8 +249,8 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
                     // mainkey is public static and holds the clicked cf_id while the edit dialog
                     // is open.
                     mainkey = ((DataRowView)dgvSeeCustomer.Rows[e.RowIndex].DataBoundItem).Row["cf_id"].ToString();
-                    FormEditSeeCust arr_frm = new FormEditSeeCust();
-                    if (arr_frm.ShowDialog() == DialogResult.OK)
+                    FormEditSeeCust formEdit = new FormEditSeeCust();
+                    if (formEdit.ShowDialog() == DialogResult.OK)
                     {
                         ShowCustTypeGridView();
                     }
@@ -439,8 +439,8 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
                 for (int i = 0; i < dgvSeeCustomer.Rows.Count; i++)
                 {
                     DataGridViewCheckBoxCell checkBoxCell = (DataGridViewCheckBoxCell)dgvSeeCustomer.Rows[i].Cells["isDel"];
-                    bool flag = Convert.ToBoolean(checkBoxCell.Value);
-                    if (flag == true)
+                    bool ticked = Convert.ToBoolean(checkBoxCell.Value);
+                    if (ticked == true)
                     {
                         checkBoxCell.Value = false;
                     }
@@ -498,13 +498,13 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
                 // they must be set before ShowDialog.
                 UCCustomer.seeid = ((DataRowView)dgv.Rows[e.RowIndex].DataBoundItem).Row["seeid"].ToString();
                 CFService.cf_tid = tid;
-                FormShow arr_frm = new FormShow();
+                FormShow formShow = new FormShow();
                 FormShow.act = "show";
-                if (arr_frm.ShowDialog() == DialogResult.OK)
+                if (formShow.ShowDialog() == DialogResult.OK)
                 {                   
                     ShowCustTypeGridView();
                 }
-                arr_frm = null;
+                formShow = null;
             }
         }
         //切换的时候调用
