@@ -60,19 +60,19 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
                 dtpTo.Text = DateTime.Today.AddDays(Int32.Parse(LastStep1) + Int32.Parse(FirstStep1)).ToString();
             }
 
-            ColumnService co = new ColumnService();
+            ColumnService columnService = new ColumnService();
 			// The list is one comma-separated value with line breaks and double spaces removed
 			// before splitting, so "A,\r\n  B" gives "A" and "B". A trailing comma adds an empty
 			// item.
-			string[] strCustType=(co.GetColumnValue("CFCustType").Replace("\r\n", "")).Replace("  ","").Split(',');
+			string[] strCustType=(columnService.GetColumnValue("CFCustType").Replace("\r\n", "")).Replace("  ","").Split(',');
 			for (int i = 0; i < strCustType.Length; i++)
 			{
-				cmbCustType.Items.Add(strCustType[i].ToString());
+				cmbCustType.Items.Add(strCustType[i]);
 			}
-			string[] strCustLevel=(co.GetColumnValue("CFCustLevel").Replace("\r\n", "")).Replace("  ","").Split(',');
+			string[] strCustLevel=(columnService.GetColumnValue("CFCustLevel").Replace("\r\n", "")).Replace("  ","").Split(',');
 			for (int i = 0; i < strCustLevel.Length; i++)
 			{
-				cmbCustLevel.Items.Add(strCustLevel[i].ToString());
+				cmbCustLevel.Items.Add(strCustLevel[i]);
 			}
 			// The flag is cleared after use so it applies only to this opening.
 			if( UCSeeCustomer.seeCustomerflag != "")
@@ -80,7 +80,7 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 				GetCustInfo();
 				UCSeeCustomer.seeCustomerflag = "";
 			}
-			co = null;
+			columnService = null;
 		}
 		#endregion 窗体载入
 		
@@ -90,8 +90,8 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 			CFService cfService = new CFService();
 			
 			
-			string cf01 = "where cf01 ='" + SqlText(Com.TELMEBEX.Forms.Customer.UCCustomer.tid) + "'";
-			DataTable dt = cfService.GetCFs(cf01);
+			string where = "where cf01 ='" + SqlText(Com.TELMEBEX.Forms.Customer.UCCustomer.tid) + "'";
+			DataTable dt = cfService.GetCFs(where);
 			if(dt != null && dt.Rows.Count > 0)
 			{
 				cmbCustom.Text = dt.Rows[0]["cf03"].ToString();
@@ -155,8 +155,8 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 							notice.Username = PubShare.UserName;
 							notice.Memberid = PubShare.Memberid;
 							notice.Noticecontent = this.txtSeeContent.Text;
-							notice.Begdate = this.dtpFrom.Text.ToString();
-							notice.Enddate = this.dtpTo.Text.ToString();
+							notice.Begdate = this.dtpFrom.Text;
+							notice.Enddate = this.dtpTo.Text;
 							// When opened from the visit list the id comes from CFService,
 							// otherwise from the customer picked in this dialog.
 							if(UCSeeCustomer.seeCustomerflag != "")
