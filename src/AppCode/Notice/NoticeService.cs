@@ -89,7 +89,7 @@ namespace Com.TELMEBEX.AppCode.Notice
             NoticeEntity objNoticeEntity = new NoticeEntity();
             Function = "GetNoticeInfo";
 
-            JsonCondition = "{\"tid\":\"" + string.Format("{0}", tid) + "\"}";
+            JsonCondition = "{\"tid\":\"" + tid + "\"}";
             DataTable dtNoticeInfo = SearchList();
             if (dtNoticeInfo != null && dtNoticeInfo.Rows.Count > 0)
             {
@@ -110,7 +110,7 @@ namespace Com.TELMEBEX.AppCode.Notice
             Function = "ModifyNotice";
             JsonData = ObjectToJson(objNoticeEntity);
 
-            JsonCondition = "{\"tid\":\"" + string.Format("{0}", tid) + "\"}";
+            JsonCondition = "{\"tid\":\"" + tid + "\"}";
             int result = ExecuteDatabase();
             if (result > 0)
             {
