@@ -60,7 +60,7 @@ namespace Com.TELMEBEX.Forms.Customer
             }
             else
             {
-                this.SumbitClick();
+                this.SubmitClick();
             }
         }
 
@@ -389,64 +389,64 @@ namespace Com.TELMEBEX.Forms.Customer
             }
         }
 
-        private void SumbitClick()
+        private void SubmitClick()
         {
             List<ColumnEntity> list = new List<ColumnEntity>();
             list.Clear();
-            bool flag = false;
+            bool invalid = false;
             foreach (Control control in this.groupBox1.Controls)
             {
                 if (control is Panel)
                 {
                     // After a failed check, no later field panel is read. The rest of the failing
                     // panel is still walked, and nothing is saved.
-                    if (flag)
+                    if (invalid)
                     {
                         break;
                     }
                     Panel panel = (Panel) control;
-                    string str2 = "";
-                    string str3 = "";
+                    string caption = "";
+                    string fieldName = "";
                     // Each field panel is read in child order: its caption Label, then its input
                     // control.
-                    foreach (Control control2 in panel.Controls)
+                    foreach (Control fieldControl in panel.Controls)
                     {
                         ColumnEntity item = new ColumnEntity();
-                        string name = control2.GetType().Name;
+                        string name = fieldControl.GetType().Name;
                         switch (name)
                         {
                             case "Label":
-                                str2 = control2.Text;
+                                caption = fieldControl.Text;
                                 // Caption cleaned for messages only. For example, "*Name：" gives
-                                // "Name". The raw caption in str2 keeps the "*", which marks the
+                                // "Name". The raw caption keeps the "*", which marks the
                                 // field as required.
-                                str3 = str2.Replace("：", "").Replace(":", "").Replace("*", "").Replace(",", "").Replace("-", "");
+                                fieldName = caption.Replace("：", "").Replace(":", "").Replace("*", "").Replace(",", "").Replace("-", "");
                                 break;
                             case "DateTimePicker":
-                                item.ColumnName = control2.Name;
+                                item.ColumnName = fieldControl.Name;
                                 // The converted text is written back to the control, so the user
                                 // sees what gets stored. Blank or whitespace-only text is left as
                                 // it is.
-                                if ((control2.Text != null) && (control2.Text.Trim().Length > 0))
+                                if ((fieldControl.Text != null) && (fieldControl.Text.Trim().Length > 0))
                                 {
-                                    control2.Text = PubShare.ToDBC(control2.Text);
+                                    fieldControl.Text = PubShare.ToDBC(fieldControl.Text);
                                 }
-                                item.ColumnValue = control2.Text;
-                                // Date text over 125 characters (0x7d) is rejected before the
+                                item.ColumnValue = fieldControl.Text;
+                                // Date text over 125 characters is rejected before the
                                 // required check. An empty required date is reported and left out
                                 // of the list.
-                                if (control2.Text.Length > 0x7d)
+                                if (fieldControl.Text.Length > 125)
                                 {
-                                    MessageBox.Show(str3 + "長度不能超過125位!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                    MessageBox.Show(fieldName + "長度不能超過125位!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                     item.ColumnValue = "";
-                                    flag = true;
-                                    control2.Focus();
+                                    invalid = true;
+                                    fieldControl.Focus();
                                 }
-                                else if ((str2.IndexOf("*") >= 0) && (control2.Text.Length <= 0))
+                                else if ((caption.IndexOf("*") >= 0) && (fieldControl.Text.Length <= 0))
                                 {
-                                    MessageBox.Show("*" + str3 + "為必填項！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                                    flag = true;
-                                    control2.Focus();
+                                    MessageBox.Show("*" + fieldName + "為必填項！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                    invalid = true;
+                                    fieldControl.Focus();
                                 }
                                 else
                                 {
@@ -454,17 +454,17 @@ namespace Com.TELMEBEX.Forms.Customer
                                 }
                                 break;
                             case "TextBox":
-                                item.ColumnName = control2.Name;
-                                if ((control2.Text != null) && (control2.Text.Trim().Length > 0))
+                                item.ColumnName = fieldControl.Name;
+                                if ((fieldControl.Text != null) && (fieldControl.Text.Trim().Length > 0))
                                 {
-                                    control2.Text = PubShare.ToDBC(control2.Text);
+                                    fieldControl.Text = PubShare.ToDBC(fieldControl.Text);
                                 }
-                                item.ColumnValue = control2.Text;
-                                if ((str2.IndexOf("*") >= 0) && (control2.Text.Length <= 0))
+                                item.ColumnValue = fieldControl.Text;
+                                if ((caption.IndexOf("*") >= 0) && (fieldControl.Text.Length <= 0))
                                 {
-                                    MessageBox.Show("*" + str3 + "為必填項！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                                    flag = true;
-                                    control2.Focus();
+                                    MessageBox.Show("*" + fieldName + "為必填項！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                    invalid = true;
+                                    fieldControl.Focus();
                                 }
                                 else
                                 {
@@ -472,13 +472,13 @@ namespace Com.TELMEBEX.Forms.Customer
                                 }
                                 break;
                             case "ComboBox":
-                                item.ColumnName = control2.Name;
-                                item.ColumnValue = control2.Text;
-                                if ((str2.IndexOf("*") >= 0) && (control2.Text.Length <= 0))
+                                item.ColumnName = fieldControl.Name;
+                                item.ColumnValue = fieldControl.Text;
+                                if ((caption.IndexOf("*") >= 0) && (fieldControl.Text.Length <= 0))
                                 {
-                                    MessageBox.Show("*" + str3 + "為必填項！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                                    flag = true;
-                                    control2.Focus();
+                                    MessageBox.Show("*" + fieldName + "為必填項！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                    invalid = true;
+                                    fieldControl.Focus();
                                 }
                                 else
                                 {
@@ -487,10 +487,10 @@ namespace Com.TELMEBEX.Forms.Customer
                                 break;
                             case "CheckBox":
                                 // A checkbox is never required. It always saves "True" or "False".
-                                if (control2 is CheckBox)
+                                if (fieldControl is CheckBox)
                                 {
-                                    CheckBox box = control2 as CheckBox;
-                                    item.ColumnName = control2.Name;
+                                    CheckBox box = fieldControl as CheckBox;
+                                    item.ColumnName = fieldControl.Name;
                                     item.ColumnValue = box.Checked.ToString();
                                     list.Add(item);
                                 }
@@ -499,16 +499,16 @@ namespace Com.TELMEBEX.Forms.Customer
                     }
                 }
             }
-            if (!flag)
+            if (!invalid)
             {
                 CFService service = new CFService();
-                string str = this.txtOtherthing.Text;
-                if (service.ExecuteCFEntity(list, str, act))
+                string otherthing = this.txtOtherthing.Text;
+                if (service.ExecuteCFEntity(list, otherthing, act))
                 {
-                    string str4 = ConfigurationSettings.AppSettings["smsAlertWarrantyStatus"];
+                    string alertWarrantyStatus = ConfigurationSettings.AppSettings["smsAlertWarrantyStatus"];
                     // The warranty entry opens only for a new record, and only when the config
                     // value is exactly "true".
-                    if (act.Equals("add") && str4.Equals("true"))
+                    if (act.Equals("add") && alertWarrantyStatus.Equals("true"))
                     {
                         WarrantyService.warrantyflag = "add";
                         WarrantyService.current_seeid = CFService.cf_seeid;
