@@ -154,7 +154,7 @@ namespace Com.TELMEBEX.Forms.Customer
                 {
                     lblactModo.Text = "修改模式切换到";
                     lblactModo.Image =
-                        (Image)new Bitmap(Application.StartupPath + @"/images/pencil.gif");
+                        new Bitmap(Application.StartupPath + @"/images/pencil.gif");
                     btnSubmit.Visible = true;
                     break;
                 }
@@ -162,9 +162,7 @@ namespace Com.TELMEBEX.Forms.Customer
                 {
                     lblactModo.Text = "修改模式切换到";
                     lblactModo.Image =
-                        (Image)
-                            new Bitmap(Application.StartupPath +
-                                       @"/images/copy.png");
+                        new Bitmap(Application.StartupPath + @"/images/copy.png");
                     lblactModo.Visible = false;
                     btnSubmit.Visible = true;
                     break;
@@ -173,7 +171,7 @@ namespace Com.TELMEBEX.Forms.Customer
                 {
                     lblactModo.Text = "查看模式切换到";
                     lblactModo.Image =
-                        (Image)new Bitmap(Application.StartupPath + @"/images/view.gif");
+                        new Bitmap(Application.StartupPath + @"/images/view.gif");
                     btnSubmit.Visible = true;
                     break;
                 }
@@ -186,22 +184,22 @@ namespace Com.TELMEBEX.Forms.Customer
             if(act.Equals("show")){
             	Close();
             }else{
-            	SumbitClick();
+            	SubmitClick();
             }
         }
 
-        private void SumbitClick()
+        private void SubmitClick()
         {
             List<ColumnEntity> paramList = new List<ColumnEntity>();
             paramList.Clear();
 
-            bool bSure = false;
+            bool invalid = false;
 
             foreach (Control oControl in groupBox1.Controls)
             {
                 if (oControl is Panel)
                 {
-                    if (bSure)
+                    if (invalid)
                     {
                         break;
                     }
@@ -239,7 +237,7 @@ namespace Com.TELMEBEX.Forms.Customer
                                                     MessageBoxButtons.OK,
                                                     MessageBoxIcon.Warning);
                                     oColumnEntity.ColumnValue = "";
-                                    bSure = true;
+                                    invalid = true;
                                     oControlPanel.Focus();
                                     break;
                                 }
@@ -250,7 +248,7 @@ namespace Com.TELMEBEX.Forms.Customer
                                     MessageBox.Show("系统提示: " + sMsg + "一项不能为空！", "系统提示",
                                                     MessageBoxButtons.OK,
                                                     MessageBoxIcon.Warning);
-                                    bSure = true;
+                                    invalid = true;
                                     oControlPanel.Focus();
                                     break;
                                 }
@@ -277,7 +275,7 @@ namespace Com.TELMEBEX.Forms.Customer
                                     MessageBox.Show("系统提示: " + sMsg + "一项不能为空！", "系统提示",
                                                     MessageBoxButtons.OK,
                                                     MessageBoxIcon.Warning);
-                                    bSure = true;
+                                    invalid = true;
                                     oControlPanel.Focus();
                                     break;
                                 }
@@ -297,7 +295,7 @@ namespace Com.TELMEBEX.Forms.Customer
                                     MessageBox.Show("系统提示: " + sMsg + "一项不能为空！", "系统提示",
                                                     MessageBoxButtons.OK,
                                                     MessageBoxIcon.Warning);
-                                    bSure = true;
+                                    invalid = true;
                                     oControlPanel.Focus();
                                     break;
                                 }
@@ -326,9 +324,9 @@ namespace Com.TELMEBEX.Forms.Customer
             }
 
 
-            if (!bSure)
+            if (!invalid)
             {
-                var oFService = new CFService();
+                var cfService = new CFService();
                 var memos = txtOtherthing.Text;
                 if (memos.Length > 0)
                 {
@@ -337,16 +335,16 @@ namespace Com.TELMEBEX.Forms.Customer
                         memos = PubShare.ToSBC(memos).Substring(0, 120);
                     }
                 }
-                if (oFService.ExecuteCFEntity(paramList, memos, act.Equals("edit") ? "modify" : act))
+                if (cfService.ExecuteCFEntity(paramList, memos, act.Equals("edit") ? "modify" : act))
                 {
                     string warrantyEnable = ConfigurationSettings.AppSettings["warrantyEnable"];
                     if (act.Equals("new") && warrantyEnable.Equals("T"))
                     {
                         string memberid = PubShare.Memberid == null ? null : PubShare.Memberid.Replace("'", "''");
                         WarrantyService.current_seeid =
-                            oFService.GetCustField("seeid",
+                            cfService.GetCustField("seeid",
                                                    "where memberid='" + memberid + "'");
-                        var warrantyForm = new FormWarranty() { };
+                        var warrantyForm = new FormWarranty();
                         
                         warrantyForm.ShowDialog();
                         warrantyForm.Dispose();
@@ -362,7 +360,7 @@ namespace Com.TELMEBEX.Forms.Customer
                                     MessageBoxIcon.Information);
                 }
 
-                oFService = null;
+                cfService = null;
             }
         }
 
@@ -373,7 +371,7 @@ namespace Com.TELMEBEX.Forms.Customer
             sysParamService = null;
             if (alert.Equals("T"))
             {
-                using (var firstAlert = new FormFirstNotice() { })
+                using (var firstAlert = new FormFirstNotice())
                 {
                     if (firstAlert.ShowDialog() == DialogResult.OK)
                     {
@@ -571,12 +569,12 @@ namespace Com.TELMEBEX.Forms.Customer
             if (UCCustomer.seeid != null && UCCustomer.seeid.Length > 0)
             {
                 dgvWarranty.Columns.Clear();
-                var challengeService = new WarrantyService();
+                var warrantyService = new WarrantyService();
                 dgvWarranty.AutoGenerateColumns = false;
                 dgvWarranty.DataSource =
-                    challengeService.GetWarrantyList("where seeid='" + UCCustomer.seeid.Replace("'", "''") + "' order by begindate desc",
+                    warrantyService.GetWarrantyList("where seeid='" + UCCustomer.seeid.Replace("'", "''") + "' order by begindate desc",
                                                   0);
-                challengeService = null;
+                warrantyService = null;
                 WinControl.SetDataGridViewStyle(dgvWarranty);
                 WinControl.AddTextBoxColumn("编号", dgvWarranty, "warrantynum", "warrantynum", 85, true,
                                             DataGridViewAutoSizeColumnMode.Fill);
