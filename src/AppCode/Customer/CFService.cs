@@ -569,9 +569,7 @@ namespace Com.TELMEBEX.AppCode.Customer
 		/// <returns>跟踪进程</returns>
 		public string GetOtherthing()
 		{
-			string csInfo  = base.GetInfo("otherthing", "g_crmnote",string.Format(" and puber = '{0}' ",SqlValue(CFService.cf_seeid)));
-			
-			return csInfo;
+			return base.GetInfo("otherthing", "g_crmnote",string.Format(" and puber = '{0}' ",SqlValue(CFService.cf_seeid)));
 		}
 
 		/// <summary>
@@ -580,9 +578,7 @@ namespace Com.TELMEBEX.AppCode.Customer
 		/// <returns>栏位值</returns>
 		public string GetCustField(string valueField,string condition)
 		{
-			string csInfo  = base.GetInfo(valueField, "postcustomer", condition);	
-			
-			return csInfo;
+			return base.GetInfo(valueField, "postcustomer", condition);
 		}
 		
 		/// <summary>
@@ -622,8 +618,7 @@ namespace Com.TELMEBEX.AppCode.Customer
 				}
 				
 			}
-			int rtn = _leftPoint + 45;
-			return rtn;
+			return _leftPoint + 45;
 		}
 
 		/// <summary>
@@ -663,8 +658,7 @@ namespace Com.TELMEBEX.AppCode.Customer
 			}
 			columnService = null;
 			_leftPoint = _leftPoint + 27;
-			int rtn = _leftPoint;
-			return rtn;
+			return _leftPoint;
 		}
 
 		
@@ -833,9 +827,7 @@ namespace Com.TELMEBEX.AppCode.Customer
 				leftPoint = leftPoint + 1;
 			}
 			objColumnService = null;
-			int rtn = other_y;
-			
-			return rtn;
+			return other_y;
 		}
 		
 		/// <summary>
@@ -898,8 +890,7 @@ namespace Com.TELMEBEX.AppCode.Customer
 			}
 			objColumnService = null;
 			topPoint = topPoint + 45;
-			int rtn = topPoint;
-			return rtn;
+			return topPoint;
 		}
 		/// <summary>
 		/// 取得数据列表.
@@ -920,9 +911,7 @@ namespace Com.TELMEBEX.AppCode.Customer
 			this.JsonData = "{data:" +  string.Format("{0}",vdata)  + "}";		
 			this.JsonCondition = "{condition:" +  string.Format(" {0} ",vwhere) + "}";
 			
-			DataTable dataSet =  base.SearchList();
-			
-			return dataSet;
+			return base.SearchList();
 		}
 
 		/// <summary>
@@ -957,9 +946,7 @@ namespace Com.TELMEBEX.AppCode.Customer
 			//设定条件
 			this.JsonCondition = "{condition:'" + vwhere + "'}";
 			
-			DataTable dataSet =  base.SearchList();
-			
-			return dataSet;
+			return base.SearchList();
 		}
 
 		/// <summary>
@@ -1146,13 +1133,13 @@ namespace Com.TELMEBEX.AppCode.Customer
         /// <summary>
 		/// 修改客户信息.
 		/// </summary>
-		/// <param name="onjCFEntity">CFEntity</param>
+		/// <param name="cfEntity">CFEntity</param>
 		/// <returns>bool</returns>
-		public bool UpdateCust(CFEntity onjCFEntity,string vwhere)
+		public bool UpdateCust(CFEntity cfEntity,string vwhere)
 		{
 			this.Function  = "UpdateCF";			
 			
-			this.JsonData =  base.ObjectToJson(onjCFEntity);			
+			this.JsonData =  base.ObjectToJson(cfEntity);			
 			this.JsonCondition = "{condition : '" + vwhere + "'}";
 			
 			//更新操作			
@@ -1189,16 +1176,14 @@ namespace Com.TELMEBEX.AppCode.Customer
 			this.JsonData = "{data:" +  string.Format("{0}",vdata)+ "}";		
 			this.JsonCondition = "{condition:'" +  isrepeat + "'}";
 
-			DataTable dataSet =  base.SearchList();
-		
-			return dataSet;
+			return base.SearchList();
 		}
 
 		/// <summary>
 		/// 导入数据.
 		/// </summary>
 		/// <returns>导入结果</returns>
-		public bool InportData()
+		public bool ImportData()
 		{	
 			this.Function = "InportData";		
 			this.JsonData = "{data: memberid ='" + PubShare.Memberid + "'}";						
