@@ -952,7 +952,7 @@ namespace Com.TELMEBEX.AppCode.Customer
 		/// <summary>
 		/// 选择导出数据.
 		/// </summary>
-		public void CustomerImporter(Panel frmPanel,string sFileName)
+		public void CustomerExporter(Panel frmPanel,string sFileName)
 		{
 			string sColumnName = "";
 			foreach(Control control in frmPanel.Controls)
@@ -968,12 +968,12 @@ namespace Com.TELMEBEX.AppCode.Customer
 							if (ctrl is System.Windows.Forms.CheckBox)
 							{
 								System.Windows.Forms.CheckBox checkBox = (ctrl as System.Windows.Forms.CheckBox);
-								if (FormExplorer.flag == "defaultfield")
+								if (FormExplorer.exportMode == "defaultfield")
 								{
 									sColumnName = string.Format("{0} {1},",sColumnName, checkBox.Name);
 
 								}
-								else if (FormExplorer.flag == "allfield" || FormExplorer.flag == "importerdata")
+								else if (FormExplorer.exportMode == "allfield" || FormExplorer.exportMode == "importerdata")
 								{
 									if (checkBox.Checked)
 									{
@@ -991,15 +991,15 @@ namespace Com.TELMEBEX.AppCode.Customer
 			if (sColumnName.Length > 10)
 			{
 				DataTable dt = null;
-				if (FormExplorer.flag == "defaultfield")
+				if (FormExplorer.exportMode == "defaultfield")
 				{
 					dt = GetCFList(sColumnName, "");
 				}
-				else if (FormExplorer.flag == "allfield")
+				else if (FormExplorer.exportMode == "allfield")
 				{
 					dt = GetCFList(sColumnName, "");
 				}
-				else if (FormExplorer.flag == "importerdata")
+				else if (FormExplorer.exportMode == "importerdata")
 				{
 					dt = GetCFList(sColumnName, CFService.condition);
 				}
@@ -1014,7 +1014,7 @@ namespace Com.TELMEBEX.AppCode.Customer
 				}
 				dt = null;
 			}
-			if (FormExplorer.flag != "AllToExcel")
+			if (FormExplorer.exportMode != "AllToExcel")
 			{
 				MessageBox.Show("客户数据全部导出完成！","我稻客IT服务台",MessageBoxButtons.OK,MessageBoxIcon.Information);
 			}
@@ -1060,19 +1060,19 @@ namespace Com.TELMEBEX.AppCode.Customer
                 }
             }
             
-            if (FormExplorer.flag == "GetFieldList")
+            if (FormExplorer.exportMode == "GetFieldList")
             {            	
             	excelFile.SaveXls("c:\\field.xls");
             }
-            else if (FormExplorer.flag == "defaultfield" || 	FormExplorer.flag == "allfield" || FormExplorer.flag == "importerdata")
+            else if (FormExplorer.exportMode == "defaultfield" || 	FormExplorer.exportMode == "allfield" || FormExplorer.exportMode == "importerdata")
             {
             	excelFile.SaveXls(sFileName);
             }
-            else if (FormExplorer.flag == "AllToExcel")
+            else if (FormExplorer.exportMode == "AllToExcel")
             {
             	excelFile.SaveXls("c:\\testaa.xls");
             }
-            FormExplorer.flag = "";
+            FormExplorer.exportMode = "";
 		}
 		
 		/// <summary>

@@ -6,11 +6,11 @@ using Com.TELMEBEX.AppCode.Customer;
 namespace Com.TELMEBEX.Forms.Customer
 {
     /// <summary>
-    /// 导出客户资料到 Excel：默认字段、选定字段或当前查询结果（flag）
+    /// 导出客户资料到 Excel：默认字段、选定字段或当前查询结果（exportMode）
     /// </summary>
     public class FormExplorer : Form
     {
-        public static string flag = "";
+        public static string exportMode = "";
         private Panel panelFields;
         private RadioButton rdoDefault;
         private RadioButton rdoAll;
@@ -44,8 +44,8 @@ namespace Com.TELMEBEX.Forms.Customer
 
         private void BtnExportClick(object sender, EventArgs e)
         {
-            flag = rdoDefault.Checked ? "defaultfield" : rdoAll.Checked ? "allfield" : "importerdata";
-            new CFService().CustomerImporter(panelFields, txtFile.Text);
+            exportMode = rdoDefault.Checked ? "defaultfield" : rdoAll.Checked ? "allfield" : "importerdata";
+            new CFService().CustomerExporter(panelFields, txtFile.Text);
         }
 
         private void InitializeComponent()
