@@ -499,7 +499,7 @@ namespace Com.TELMEBEX.Forms
 		protected void MenuClick(object sender, EventArgs e)
 		{
 			// The selection box is cleared before the panel switch.
-			UCCustomer.qqflag = 0;//清空选中框
+			UCCustomer.selectAllState = 0;//清空选中框
 			ShowClickBackImage(sender, e);
 		}
 

@@ -38,7 +38,7 @@ namespace Com.TELMEBEX.Tests
             CFService.condition = "会员编号='" + PubShare.Memberid + "'";
             CFService.pagesize = 18;
             WinControl.page = 1;
-            UCCustomer.qqflag = 0;
+            UCCustomer.selectAllState = 0;
             new SysParamService().GetParamList(ParamEnum.Param_Base).Select("PARAMNAME='C20'")[0]["PARAMVALUE"] = c20;
             new CFService().GetAllFields();
         }

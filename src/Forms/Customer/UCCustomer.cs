@@ -15,7 +15,7 @@ namespace Com.TELMEBEX.Forms.Customer
     {
         public static double allPages = 1;
         /// <summary>全选框的状态（1 选中），MainForm 切换菜单时清空</summary>
-        public static int qqflag = 0;
+        public static int selectAllState = 0;
         public static string seeid = "";
         public static string tab_seeid = "";
         public static string tid = "";
@@ -36,7 +36,7 @@ namespace Com.TELMEBEX.Forms.Customer
         {
             if (Visible)
             {
-                chkAll.Checked = qqflag == 1;
+                chkAll.Checked = selectAllState == 1;
                 ShowCustList();
             }
         }
@@ -78,7 +78,7 @@ namespace Com.TELMEBEX.Forms.Customer
             WinControl.AddImageColumn("imgDelete", dgvCustomer, "", "删除", "/Resources/删除.ico", 23, true);
             foreach (DataGridViewRow row in dgvCustomer.Rows)
             {
-                row.Cells["chk"].Value = qqflag == 1;
+                row.Cells["chk"].Value = selectAllState == 1;
             }
         }
 
@@ -139,7 +139,7 @@ namespace Com.TELMEBEX.Forms.Customer
             else if (MessageBox.Show("是否确认要删除选中的 " + ids.Count + " 位客户！", "我稻客IT服务台", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
             {
                 new CFService().deleteCustomerList(string.Join("','", ids.ToArray()));
-                qqflag = 0;
+                selectAllState = 0;
                 chkAll.Checked = false;
                 ShowCustList();
             }
@@ -160,7 +160,7 @@ namespace Com.TELMEBEX.Forms.Customer
 
         private void ChkAllCheckedChanged(object sender, EventArgs e)
         {
-            qqflag = chkAll.Checked ? 1 : 0;
+            selectAllState = chkAll.Checked ? 1 : 0;
             foreach (DataGridViewRow row in dgvCustomer.Rows)
             {
                 row.Cells["chk"].Value = chkAll.Checked;
