@@ -74,10 +74,10 @@ namespace Com.TELMEBEX.Tests
                 Field<TextBox>(form, "txtAddMoney").Text = "300";
                 Call(form, "BtnAddClick", null, EventArgs.Empty);
                 DataGridView items = Field<DataGridView>(form, "dgvAdditional");
-                Assert.Equal("盗抢险", new AdditionalService().GetAddionalList(no).Rows[0]["SAFETYPE"]);
+                Assert.Equal("盗抢险", new AdditionalService().GetAdditionalList(no).Rows[0]["SAFETYPE"]);
                 items.CurrentCell = items.Rows[0].Cells[1];
                 Call(form, "BtnDelClick", null, EventArgs.Empty);
-                Assert.Equal(0, new AdditionalService().GetAddionalList(no).Rows.Count);
+                Assert.Equal(0, new AdditionalService().GetAdditionalList(no).Rows.Count);
                 Assert.Equal(0, items.Rows.Count);
             }
             DataRow row = new WarrantyService().GetWarrantyList(Where(no), 0).Rows[0];
@@ -139,8 +139,8 @@ namespace Com.TELMEBEX.Tests
             }
             Assert.True(new WarrantyService().DelWarranty(Where("N0")));
             Assert.False(new WarrantyService().DelWarranty(Where("N0")));
-            Assert.Empty(new AdditionalService().GetAddionalList("N0").Rows);
-            Assert.Single(new AdditionalService().GetAddionalList("N1").Rows);
+            Assert.Empty(new AdditionalService().GetAdditionalList("N0").Rows);
+            Assert.Single(new AdditionalService().GetAdditionalList("N1").Rows);
         }
     }
 }

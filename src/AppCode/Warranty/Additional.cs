@@ -61,12 +61,11 @@ namespace Com.TELMEBEX.AppCode.Warranty
         /// </summary>
         /// <param name="warrantyNo">保单号码</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public DataTable GetAddionalList(string warrantyNo)
+        public DataTable GetAdditionalList(string warrantyNo)
         {
             this.Function = "safewbxlx";
             this.JsonCondition = " WHERE MEMBERID='" + PubShare.Memberid + "' AND WARRANTYNO='" + SqlEscape(warrantyNo) + "'";
-            DataTable tb = this.SearchList();
-            return tb;
+            return this.SearchList();
         }
 
         /// <summary>
