@@ -77,7 +77,7 @@ namespace Com.TELMEBEX.AppCode.Salerecord {
 		/// </summary>
 		/// <returns>返回SalerecordEntity实体</returns>
 		public SalerecordEntity getSalerecordInfo() {
-			SalerecordEntity SalerecordEntity = new SalerecordEntity();
+			SalerecordEntity salerecord = new SalerecordEntity();
 
 			Function = "Com.TELMEBEX.Server.Salerecord.SalerecordServer.getRecordInfo";
 
@@ -88,21 +88,21 @@ namespace Com.TELMEBEX.AppCode.Salerecord {
 			DataTable dtInfo = SearchList();
 
 			if(dtInfo != null && dtInfo.Rows.Count > 0) {
-				SalerecordEntity.Seeid = dtInfo.Rows[0]["seeid"].ToString();
-				SalerecordEntity.Mainkey = dtInfo.Rows[0]["mainkey"].ToString();
-				SalerecordEntity.Custname = dtInfo.Rows[0]["custname"].ToString();
-				SalerecordEntity.Levelname = dtInfo.Rows[0]["levelname"].ToString();
-				SalerecordEntity.Productname = dtInfo.Rows[0]["productname"].ToString();
-				SalerecordEntity.Receivable = dtInfo.Rows[0]["receivable"].ToString();
-				SalerecordEntity.Collections = dtInfo.Rows[0]["collections"].ToString();
-				SalerecordEntity.Arrears = dtInfo.Rows[0]["arrears"].ToString();
-				SalerecordEntity.Remark = dtInfo.Rows[0]["remark"].ToString();
-				SalerecordEntity.Saledate = dtInfo.Rows[0]["saledate"].ToString();
-				SalerecordEntity.Backdate = dtInfo.Rows[0]["backdate"].ToString();
-				SalerecordEntity.Regdate = dtInfo.Rows[0]["regdate"].ToString();
+				salerecord.Seeid = dtInfo.Rows[0]["seeid"].ToString();
+				salerecord.Mainkey = dtInfo.Rows[0]["mainkey"].ToString();
+				salerecord.Custname = dtInfo.Rows[0]["custname"].ToString();
+				salerecord.Levelname = dtInfo.Rows[0]["levelname"].ToString();
+				salerecord.Productname = dtInfo.Rows[0]["productname"].ToString();
+				salerecord.Receivable = dtInfo.Rows[0]["receivable"].ToString();
+				salerecord.Collections = dtInfo.Rows[0]["collections"].ToString();
+				salerecord.Arrears = dtInfo.Rows[0]["arrears"].ToString();
+				salerecord.Remark = dtInfo.Rows[0]["remark"].ToString();
+				salerecord.Saledate = dtInfo.Rows[0]["saledate"].ToString();
+				salerecord.Backdate = dtInfo.Rows[0]["backdate"].ToString();
+				salerecord.Regdate = dtInfo.Rows[0]["regdate"].ToString();
 			}
             vwhere = "";
-			return SalerecordEntity;
+			return salerecord;
 		}
 
 		/// <summary>
