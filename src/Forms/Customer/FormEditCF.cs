@@ -107,7 +107,7 @@ namespace Com.TELMEBEX.Forms.Customer
         protected void FormEditCFLoad(object sender, EventArgs e)
         {
             this.setActModo();
-            int x = 0;
+            int fieldsHeight = 0;
             CFService service = new CFService();
             if (act.Equals("AddNew") || act.Equals("AddRetro"))
             {
@@ -116,13 +116,13 @@ namespace Com.TELMEBEX.Forms.Customer
                 DataTable cFList = service.GetCFList(service.GetAllFields(), "where cf.tid=" + CFService.cf_tid);
                 if ((cFList != null) && (cFList.Rows.Count > 0))
                 {
-                    x = service.BindControl(this.groupBox1, cFList);
+                    fieldsHeight = service.BindControl(this.groupBox1, cFList);
                     // The id is taken from the first row only, even when more rows come back.
                     CFService.cf_seeid = cFList.Rows[0]["seeid"].ToString();
                     this.txtOtherthing.Text = service.GetOtherthing();
-                    // The dialog grows with the bound fields. For example, x = 200 gives a height
-                    // of 180 + 200 + 50 = 430.
-                    this.Height = (180 + x) + 50;
+                    // The dialog grows with the bound fields. For example, fieldsHeight = 200 gives a
+                    // height of 180 + 200 + 50 = 430.
+                    this.Height = (180 + fieldsHeight) + 50;
                     // A three-column layout needs the wider form. Other layouts keep the designer
                     // width.
                     if (CFService.icol == 3)
@@ -138,8 +138,8 @@ namespace Com.TELMEBEX.Forms.Customer
             else
             {
                 // Modes other than the two add modes bind with no data table.
-                x = service.BindControl(this.groupBox1, null);
-                this.Height = (180 + x) + 50;
+                fieldsHeight = service.BindControl(this.groupBox1, null);
+                this.Height = (180 + fieldsHeight) + 50;
                 if (CFService.icol == 3)
                 {
                     this.Width = 780;
