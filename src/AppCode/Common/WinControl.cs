@@ -262,7 +262,7 @@ namespace Com.TELMEBEX.AppCode.Common
             Image image;
             using (Bitmap file = new Bitmap(Application.StartupPath + ImageName))
             {
-                image = (Image)new Bitmap(file, 16, 16);
+                image = new Bitmap(file, 16, 16);
             }
             // This is the picture shown in cells that have no value of their own.
             dgvc.Image = image;
@@ -296,7 +296,7 @@ namespace Com.TELMEBEX.AppCode.Common
             Image image;
             using (Bitmap file = new Bitmap(Application.StartupPath + ImageName))
             {
-                image = (Image)new Bitmap(file, 16, 16);
+                image = new Bitmap(file, 16, 16);
             }
             dgvc.Image = image;
 
@@ -343,8 +343,7 @@ namespace Com.TELMEBEX.AppCode.Common
         {
             // Convert.ToString turns a null SelectedValue into an empty string, so with nothing
             // selected the caller gets "" rather than null.
-            string str = Convert.ToString(comboBox.SelectedValue);
-            return str;
+            return Convert.ToString(comboBox.SelectedValue);
         }
 
         /// <summary>
@@ -534,7 +533,7 @@ namespace Com.TELMEBEX.AppCode.Common
             // throws here, outside the try block, so the caller gets an exception rather than
             // null.
             comboBoxItems = comboBoxItems.Replace("<SPLIT/>", ",").Replace("<BR/>", "|");
-            String[] Itemss = comboBoxItems.Split(',');
+            String[] items = comboBoxItems.Split(',');
             ComboBox comboBox = new ComboBox();
             try
             {
@@ -543,9 +542,9 @@ namespace Com.TELMEBEX.AppCode.Common
                 comboBox.Location = new System.Drawing.Point(100, 5);//Location属性
                 comboBox.Visible = true;
 
-                for (int i = 0; i < Itemss.Length; i++)
+                for (int i = 0; i < items.Length; i++)
                 {
-                    comboBox.Items.Add(Itemss[i].ToString());
+                    comboBox.Items.Add(items[i].ToString());
                 }
                 // Text is applied after the items are loaded, so it can match one of them.
                 comboBox.Text = comboBoxText;
@@ -709,7 +708,7 @@ namespace Com.TELMEBEX.AppCode.Common
         public static ComboBox SetControl_ComboBox(string comboBoxName, string comboBoxItems, string comboBoxText, int x, int y)
         {
             comboBoxItems = comboBoxItems.Replace("<SPLIT/>", ",").Replace("<BR/>", "|");
-            String[] Itemss = comboBoxItems.Split(',');
+            String[] items = comboBoxItems.Split(',');
             ComboBox comboBox = new ComboBox();
             try
             {
@@ -718,9 +717,9 @@ namespace Com.TELMEBEX.AppCode.Common
                 comboBox.Location = new Point(x, y);//Location属性
                 comboBox.Visible = true;
 
-                for (int i = 0; i < Itemss.Length; i++)
+                for (int i = 0; i < items.Length; i++)
                 {
-                    comboBox.Items.Add(Itemss[i].ToString());
+                    comboBox.Items.Add(items[i].ToString());
                 }
                 comboBox.Text = comboBoxText;
                 return comboBox;
@@ -818,7 +817,7 @@ namespace Com.TELMEBEX.AppCode.Common
             // Same replacement as the combo box. It must run before the split, otherwise
             // "<SPLIT/>" would not act as a separator.
             checkedListBoxItems = checkedListBoxItems.Replace("<SPLIT/>", ",").Replace("<BR/>", "|");
-            String[] Itemss = checkedListBoxItems.Split(',');
+            String[] items = checkedListBoxItems.Split(',');
 
             // Item texts and check flags are paired by position, so both lists must have the same
             // count. Otherwise no control is built and null is returned. Items "A,B,C" with values
@@ -827,18 +826,18 @@ namespace Com.TELMEBEX.AppCode.Common
             CheckedListBox checkedListBox = new CheckedListBox();
             try
             {
-                if (ItemsValue.Length == Itemss.Length)
+                if (ItemsValue.Length == items.Length)
                 {
                     checkedListBox.Name = checkedListBoxName;
                     checkedListBox.BorderStyle = BorderStyle.FixedSingle;
                     checkedListBox.Size = new Size(width, height);//Size属性
                     checkedListBox.Location = new Point(x, y);//Location属性
                     checkedListBox.Visible = true;
-                    for (int i = 0; i < Itemss.Length; i++)
+                    for (int i = 0; i < items.Length; i++)
                     {
                         // SetItemChecked uses index i right after item i is added, so the index
                         // always points at the item just added.
-                        checkedListBox.Items.Add(Itemss[i].ToString());
+                        checkedListBox.Items.Add(items[i].ToString());
                         checkedListBox.SetItemChecked(i, ItemsValue[i].ToString().Equals("1"));
                     }
                     return checkedListBox;
