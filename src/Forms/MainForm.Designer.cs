@@ -658,8 +658,8 @@ namespace Com.TELMEBEX.Forms
 			this.menuWarranty.TabIndex = 78;
 			this.menuWarranty.Text = "售后服务管理";
 			this.menuWarranty.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			this.menuWarranty.MouseLeave += new System.EventHandler(this.Menu2MouseLeave);
-			this.menuWarranty.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Menu5MouseMove);
+			this.menuWarranty.MouseLeave += new System.EventHandler(this.MenuMouseLeave);
+			this.menuWarranty.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MenuMouseMove);
 			this.menuWarranty.Click += new System.EventHandler(this.MenuClick);
 			// 
 			// menuEmail
@@ -674,8 +674,8 @@ namespace Com.TELMEBEX.Forms
 			this.menuEmail.TabIndex = 79;
 			this.menuEmail.Text = "邮件群发管理";
 			this.menuEmail.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			this.menuEmail.MouseLeave += new System.EventHandler(this.Menu2MouseLeave);
-			this.menuEmail.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Menu5MouseMove);
+			this.menuEmail.MouseLeave += new System.EventHandler(this.MenuMouseLeave);
+			this.menuEmail.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MenuMouseMove);
 			this.menuEmail.Click += new System.EventHandler(this.MenuClick);
 			// 
 			// menuSeeCustomer
@@ -690,8 +690,8 @@ namespace Com.TELMEBEX.Forms
 			this.menuSeeCustomer.TabIndex = 76;
 			this.menuSeeCustomer.Text = "售后客户管理";
 			this.menuSeeCustomer.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			this.menuSeeCustomer.MouseLeave += new System.EventHandler(this.Menu2MouseLeave);
-			this.menuSeeCustomer.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Menu5MouseMove);
+			this.menuSeeCustomer.MouseLeave += new System.EventHandler(this.MenuMouseLeave);
+			this.menuSeeCustomer.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MenuMouseMove);
 			this.menuSeeCustomer.Click += new System.EventHandler(this.MenuClick);
 			// 
 			// menuSalerecord
@@ -706,8 +706,8 @@ namespace Com.TELMEBEX.Forms
 			this.menuSalerecord.TabIndex = 77;
 			this.menuSalerecord.Text = "营销记录管理";
 			this.menuSalerecord.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			this.menuSalerecord.MouseLeave += new System.EventHandler(this.Menu2MouseLeave);
-			this.menuSalerecord.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Menu5MouseMove);
+			this.menuSalerecord.MouseLeave += new System.EventHandler(this.MenuMouseLeave);
+			this.menuSalerecord.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MenuMouseMove);
 			this.menuSalerecord.Click += new System.EventHandler(this.MenuClick);
 			// 
 			// menuSms
@@ -722,8 +722,8 @@ namespace Com.TELMEBEX.Forms
 			this.menuSms.TabIndex = 75;
 			this.menuSms.Text = "短信群发管理";
 			this.menuSms.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			this.menuSms.MouseLeave += new System.EventHandler(this.Menu2MouseLeave);
-			this.menuSms.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Menu5MouseMove);
+			this.menuSms.MouseLeave += new System.EventHandler(this.MenuMouseLeave);
+			this.menuSms.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MenuMouseMove);
 			this.menuSms.Click += new System.EventHandler(this.MenuClick);
 			// 
 			// menuNotice
@@ -738,8 +738,8 @@ namespace Com.TELMEBEX.Forms
 			this.menuNotice.TabIndex = 74;
 			this.menuNotice.Text = "营销提示管理";
 			this.menuNotice.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			this.menuNotice.MouseLeave += new System.EventHandler(this.Menu2MouseLeave);
-			this.menuNotice.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Menu5MouseMove);
+			this.menuNotice.MouseLeave += new System.EventHandler(this.MenuMouseLeave);
+			this.menuNotice.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MenuMouseMove);
 			this.menuNotice.Click += new System.EventHandler(this.MenuClick);
 			// 
 			// panel14
@@ -821,8 +821,8 @@ namespace Com.TELMEBEX.Forms
 			this.menuCustomer.TabIndex = 48;
 			this.menuCustomer.Text = "客户管理";
 			this.menuCustomer.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			this.menuCustomer.MouseLeave += new System.EventHandler(this.Menu2MouseLeave);
-			this.menuCustomer.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Menu5MouseMove);
+			this.menuCustomer.MouseLeave += new System.EventHandler(this.MenuMouseLeave);
+			this.menuCustomer.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MenuMouseMove);
 			this.menuCustomer.Click += new System.EventHandler(this.MenuClick);
 			// 
 			// menuMySpace
@@ -837,8 +837,8 @@ namespace Com.TELMEBEX.Forms
 			this.menuMySpace.TabIndex = 50;
 			this.menuMySpace.Text = "我的工作台";
 			this.menuMySpace.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			this.menuMySpace.MouseLeave += new System.EventHandler(this.Menu2MouseLeave);
-			this.menuMySpace.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Menu5MouseMove);
+			this.menuMySpace.MouseLeave += new System.EventHandler(this.MenuMouseLeave);
+			this.menuMySpace.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MenuMouseMove);
 			this.menuMySpace.Click += new System.EventHandler(this.MenuClick);
 			// 
 			// panel3

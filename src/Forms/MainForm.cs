@@ -240,13 +240,13 @@ namespace Com.TELMEBEX.Forms
 		}
 		//----------------------------------
 		//当鼠标位置改变时
-		protected void Menu5MouseMove(object sender, MouseEventArgs e)
+		protected void MenuMouseMove(object sender, MouseEventArgs e)
 		{
 			Label label=(Label)sender;
 			label.Image=new Bitmap(Application.StartupPath+"/image/菜单栏显示.bmp");
 		}
 		//当鼠标位置离开时
-		protected void Menu2MouseLeave(object sender, EventArgs e)
+		protected void MenuMouseLeave(object sender, EventArgs e)
 		{
 			Label label=(Label)sender;
 			if(label.Name.Equals("menu" + currentFunction))
@@ -276,7 +276,7 @@ namespace Com.TELMEBEX.Forms
 		private void ShowClickBackImage(object sender, EventArgs e)
 		{
 			// currentFunction holds the clicked label's Name without its menu prefix, the name
-			// AutoLoadUControl switches on; Menu2MouseLeave compares against it to keep the clicked image.
+			// AutoLoadUControl switches on; MenuMouseLeave compares against it to keep the clicked image.
 			currentFunction = ((Label)sender).Name.Replace("menu", "");
 			//加载展示框界面
 			AutoLoadUControl(currentFunction);
