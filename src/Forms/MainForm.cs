@@ -773,7 +773,7 @@ namespace Com.TELMEBEX.Forms
 			tvCustomer.Nodes.Clear();
 
 			string sql = "";
-			string tttt = "";
+			string categoryText = "";
 			//查询要显示的树列表
 			SysParamService sysParamService = new SysParamService();
 			sql = "select * from [系统列表信息] where 控件名称='客户分类显示'";
@@ -870,9 +870,9 @@ namespace Com.TELMEBEX.Forms
 						{
 							// Brackets are stripped and the list is split on commas, so "[A,B]"
 							// gives the child nodes A and B.
-							tttt = dtTree.Rows[i]["客户类别"].ToString().Replace("[", "").Replace("]", "");
+							categoryText = dtTree.Rows[i]["客户类别"].ToString().Replace("[", "").Replace("]", "");
 							string type = dtTree.Rows[i]["客户类别"].ToString();
-							string[] list = tttt.Split(',');
+							string[] list = categoryText.Split(',');
 							string v = dtTree.Rows[i]["客户类别父类"].ToString();
 
 							TreeNode treeRoot = new TreeNode();
@@ -903,10 +903,10 @@ namespace Com.TELMEBEX.Forms
 					{
 						for(int i = 0; i < dtTree.Rows.Count; i++)
 						{
-							tttt = dtTree.Rows[i]["客户类别"].ToString();
-							tttt = tttt.Replace("[", "").Replace("]", "");
+							categoryText = dtTree.Rows[i]["客户类别"].ToString();
+							categoryText = categoryText.Replace("[", "").Replace("]", "");
 							string type = dtTree.Rows[i]["客户类别"].ToString();
-							string[] list = tttt.Split(',');
+							string[] list = categoryText.Split(',');
 							for(int j = 0; j < list.Length; j++)
 							{
 								TreeNode treeSub = new TreeNode();
@@ -934,11 +934,11 @@ namespace Com.TELMEBEX.Forms
 			// row of that setting is read.
 			if(tvCustomerEnabled && dt != null && ((dt.Rows[0]["是否使用"].ToString().Equals("是") && tvCustomer.SelectedNode.Parent != null) || dt.Rows[0]["是否使用"].ToString().Equals("否")))
 			{
-				string find1 = tvCustomer.SelectedNode.Name;
-				string key1 = tvCustomer.SelectedNode.Text;
+				string columnName = tvCustomer.SelectedNode.Name;
+				string nodeText = tvCustomer.SelectedNode.Text;
 				// Only the single quote is escaped, by doubling it, so a node text a'b becomes the
 				// literal 'a''b'. The node Name goes inside the brackets as a column name.
-				CFService.condition = string.Format(@"[{0}] = '{1}'", find1, key1.Replace("'", "''"));
+				CFService.condition = string.Format(@"[{0}] = '{1}'", columnName, nodeText.Replace("'", "''"));
 				// This value matches neither MyQuery1 nor MyQuery2, and the condition just set is
 				// not empty, so the Customer branch keeps it instead of replacing it with the
 				// member filter.
