@@ -67,12 +67,12 @@ namespace Com.TELMEBEX.AppCode.SysParam
             {
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    string adrpsn20 = dt.Rows[i]["ADRPSN20"].ToString();
-                    string adrpsn34 = dt.Rows[i]["ADRPSN34"].ToString();
+                    string receiveMobile = dt.Rows[i]["ADRPSN20"].ToString();
+                    string smsContent = dt.Rows[i]["ADRPSN34"].ToString();
                     string sptid = dt.Rows[i]["SPTID"].ToString();
                     // Each queued row is marked SENT or SENDERROR from its own result, so one
                     // failed send does not stop the loop.
-                    if (SendSms(adrpsn20, adrpsn34))
+                    if (SendSms(receiveMobile, smsContent))
                     {
                         objSms.UpdateSendStatic("SENT", sptid);
                     }
@@ -147,12 +147,12 @@ namespace Com.TELMEBEX.AppCode.SysParam
         {
             String random;
             String url = string.Format(@"{0}extends/interface/GetCheckCodeAction.action?memberid={1}", SmsServiceUrl, PubShare.Memberid);
-            string resultcode1 = WebHttpOperator.WebClientForDownload(url);
+            string checkCodeReply = WebHttpOperator.WebClientForDownload(url);
             // A reply shorter than 5 characters is treated as no check code, and the method
             // returns null.
-            if (resultcode1.Length >= 5)
+            if (checkCodeReply.Length >= 5)
             {
-                string sEncode = Base64.EncodeBase64(resultcode1);
+                string sEncode = Base64.EncodeBase64(checkCodeReply);
                 random = PubShare.GetRandom();
                 url = string.Format(@"{0}extends/interface/GetSmsNumAction.action?username={1}&memberid={2}&checkCode={3}&op_time={4}", SmsServiceUrl, PubShare.UserName, PubShare.Memberid, sEncode, random);
                 string result = WebHttpOperator.WebClientForDownload(url);
