@@ -68,15 +68,15 @@ namespace Com.TELMEBEX.AppCode.SysParam
             //检测参数表中是否有预警项
             foreach(DataRow dr in dtparam.Rows) {
                 if(dr["paramcode"].ToString().ToUpper() == "TBLCLASS" && dr["paramname"].ToString() == "滤芯预警") {
-                    string paranvalue=dr["paramvalue"].ToString();
-                    if (paranvalue.Length>0)
+                    string paramValue=dr["paramvalue"].ToString();
+                    if (paramValue.Length>0)
                     {
 
-                        string tblname =paranvalue.Substring(paranvalue.IndexOf('|') + 1);
-                        string colname=paranvalue.Substring(0,paranvalue.IndexOf('|'));
+                        string tblname =paramValue.Substring(paramValue.IndexOf('|') + 1);
+                        string colname=paramValue.Substring(0,paramValue.IndexOf('|'));
                         string colchsname=objColumnService.GetColumnName(colname);
                         objNoticeService.AddNotice1(tblname, colchsname, colname);
-                        paranvalue = null;
+                        paramValue = null;
                         tblname = null;
                         colname = null;
                         colchsname = null;
