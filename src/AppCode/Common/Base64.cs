@@ -9,8 +9,7 @@ namespace Com.TELMEBEX.AppCode.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string DecodeBase64(string result)
         {
-            result = DecodeBase64(Encoding.UTF8, result);
-            return result;
+            return DecodeBase64(Encoding.UTF8, result);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -34,8 +33,7 @@ namespace Com.TELMEBEX.AppCode.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string EncodeBase64(string source)
         {
-            source = EncodeBase64(Encoding.UTF8, source);
-            return source;
+            return EncodeBase64(Encoding.UTF8, source);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -26,8 +26,7 @@ namespace Com.TELMEBEX.AppCode.SysParam
             + ",\"PARAMTYPE\" : \"" + ParamEnum.Param_Base + "\""
             + ",\"MODULEID\" : [\"agefrom\",\"agewarn\",\"birthdayflag\",\"birthdaywarn\",\"visitintervalflag\",\"visitintervalwarn\"]"
             + "}";
-            DataTable dtInfo = SearchList();
-            return dtInfo;
+            return SearchList();
 
         }
 

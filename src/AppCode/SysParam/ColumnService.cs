@@ -125,8 +125,7 @@ namespace Com.TELMEBEX.AppCode.SysParam
             this.JsonCondition = SysClass.AccessOption +
                 string.Format("<condition tablename=\"KH_MEMBERPARAM\" tableno=\"001\" wheretype=\"1\">{0}</condition>", vwhere) +
                                       "</condition></request>";
-            DataTable dt = this.SearchList();
-            return dt;
+            return this.SearchList();
         }
         /// <summary>
         /// 根据列名称更新列

@@ -99,9 +99,7 @@ namespace Com.TELMEBEX.AppCode.SysParam
         {
             this.Function = "Web.TELMEBEX.AppCode.SysParam.SysParamService.GetMenuList";
             this.JsonCondition = "MEMBERID='{{MEMBERID}}'" + string.Format(" and PARAMGROUP = '{1}'  ", PubShare.Memberid, EscapeSql(paramgroup)) + "$ORACLE$xtcs$oracle";
-            DataTable dtRule = SearchList();
-
-            return dtRule;
+            return SearchList();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -194,9 +192,7 @@ namespace Com.TELMEBEX.AppCode.SysParam
             // names come from that first SELECT.
             this.JsonCondition = "SELECT ''字段名,'' caption,''字段名,'' tablename,'' data_type from dual union all " + string.Format("SELECT distinct {0}", sColumns) + "";
 
-            DataTable dtRule = SearchList();
-
-            return dtRule;
+            return SearchList();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -297,9 +293,7 @@ namespace Com.TELMEBEX.AppCode.SysParam
             // empty.
             this.JsonCondition = "MEMBERID='{{MEMBERID}}' " + vwhere + "$ORACLE$xtcs$oracle";
 
-            DataTable dtRule = SearchList();
-
-            return dtRule;
+            return SearchList();
         }
 
 

@@ -228,8 +228,7 @@ namespace Com.TELMEBEX.AppCode.User
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string GetUserName()
         {
-            string str = base.GetInfo("USERNAME", "USERINFO", " AND USERNAME='" + SqlEscape(PubShare.UserName) + "' ");
-            return str;
+            return base.GetInfo("USERNAME", "USERINFO", " AND USERNAME='" + SqlEscape(PubShare.UserName) + "' ");
         }
 
     }
