@@ -245,10 +245,7 @@ namespace Com.TELMEBEX.AppCode.Common
             {
                 ran.GetBytes(bytes);
             }
-            string strReValue = (1000 + (int)(BitConverter.ToUInt32(bytes, 0) % 8999)).ToString();
-
-
-            return strReValue;
+            return (1000 + (int)(BitConverter.ToUInt32(bytes, 0) % 8999)).ToString();
         }
 
         /// <summary>
@@ -261,16 +258,16 @@ namespace Com.TELMEBEX.AppCode.Common
         {
             if (sJson.Length > 0)
             {
-                string[] JsonArry = sJson.Replace("[", "").Replace("]", "").Replace("'", "").Split(',');
-                for (int i = 0; i < JsonArry.Length; i++)
+                string[] pairs = sJson.Replace("[", "").Replace("]", "").Replace("'", "").Split(',');
+                for (int i = 0; i < pairs.Length; i++)
                 {
-                    string strAarry = JsonArry[i].ToString();
-                    if (strAarry.IndexOf(key) >= 0)
+                    string pair = pairs[i].ToString();
+                    if (pair.IndexOf(key) >= 0)
                     {
-                        string[] sReString = strAarry.Split(':');
-                        if (sReString.Length > 1 && sReString[1] != null)
+                        string[] keyAndValue = pair.Split(':');
+                        if (keyAndValue.Length > 1 && keyAndValue[1] != null)
                         {
-                            return sReString[1].ToString();
+                            return keyAndValue[1].ToString();
 
                         }
 
