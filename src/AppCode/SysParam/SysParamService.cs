@@ -127,8 +127,8 @@ namespace Com.TELMEBEX.AppCode.SysParam
             this.JsonData = "PARAMVALUE='True'";
 
             // Argument order differs from the format order: {1} is the quoted list and {2} is the
-            // enum member name used as the group.
-            this.JsonCondition = "MEMBERID='{{MEMBERID}}'" + string.Format(" and PARAMGROUP = '{2}' and PARAMNAME in ({1})", PubShare.Memberid, paramname_list, ParamEnum.Param_Base.ToString()) + "$ORACLE$xtcs$oracle";
+            // ParamEnum.Param_Base value used as the group.
+            this.JsonCondition = "MEMBERID='{{MEMBERID}}'" + string.Format(" and PARAMGROUP = '{2}' and PARAMNAME in ({1})", PubShare.Memberid, paramname_list, ParamEnum.Param_Base) + "$ORACLE$xtcs$oracle";
             int iResult = ExecuteDatabase();
             return iResult > 0;
         }
