@@ -559,7 +559,7 @@ namespace Com.TELMEBEX.Forms
 					cfEntity.Qqstat="L";//有效
 
 					string strCondition = @"isnull(q.[qq号码],'') <> ''";
-					bool isOk = cfService.updateQQStat(cfEntity, strCondition);
+					cfService.updateQQStat(cfEntity, strCondition);
 					cfEntity = null;
 					cfService = null;
 					//-------結束

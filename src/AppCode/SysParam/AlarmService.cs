@@ -42,7 +42,7 @@ namespace Com.TELMEBEX.AppCode.SysParam
                 JsonCondition = "{"
                     + "\"MEMBERID\" : \"" + PubShare.Memberid + "\""
                    + "}";
-                int i = ExecuteDatabase();
+                ExecuteDatabase();
             }
             catch { }
             finally { objNoticeEntity = null; }
