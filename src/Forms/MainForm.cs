@@ -887,7 +887,7 @@ namespace Com.TELMEBEX.Forms
 								TreeNode treeSub = new TreeNode();
 								treeSub.ImageIndex = 1;
 								treeSub.Name = v;
-								treeSub.Text = list[j].ToString();
+								treeSub.Text = list[j];
 								// Nodes[i] lines up with row i only because the tree was cleared
 								// at the start and one root is added per row.
 								tvCustomer.Nodes[i].Nodes.Add(treeSub);
@@ -912,7 +912,7 @@ namespace Com.TELMEBEX.Forms
 								TreeNode treeSub = new TreeNode();
 								treeSub.ImageIndex = 0;
 								treeSub.Name = type;
-								treeSub.Text = list[j].ToString();
+								treeSub.Text = list[j];
 								tvCustomer.Nodes.Add(treeSub);
 								treeSub = null;
 							}

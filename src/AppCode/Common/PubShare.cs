@@ -261,13 +261,13 @@ namespace Com.TELMEBEX.AppCode.Common
                 string[] pairs = sJson.Replace("[", "").Replace("]", "").Replace("'", "").Split(',');
                 for (int i = 0; i < pairs.Length; i++)
                 {
-                    string pair = pairs[i].ToString();
+                    string pair = pairs[i];
                     if (pair.IndexOf(key) >= 0)
                     {
                         string[] keyAndValue = pair.Split(':');
                         if (keyAndValue.Length > 1 && keyAndValue[1] != null)
                         {
-                            return keyAndValue[1].ToString();
+                            return keyAndValue[1];
 
                         }
 

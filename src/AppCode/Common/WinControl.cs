@@ -544,7 +544,7 @@ namespace Com.TELMEBEX.AppCode.Common
 
                 for (int i = 0; i < items.Length; i++)
                 {
-                    comboBox.Items.Add(items[i].ToString());
+                    comboBox.Items.Add(items[i]);
                 }
                 // Text is applied after the items are loaded, so it can match one of them.
                 comboBox.Text = comboBoxText;
@@ -719,7 +719,7 @@ namespace Com.TELMEBEX.AppCode.Common
 
                 for (int i = 0; i < items.Length; i++)
                 {
-                    comboBox.Items.Add(items[i].ToString());
+                    comboBox.Items.Add(items[i]);
                 }
                 comboBox.Text = comboBoxText;
                 return comboBox;
@@ -837,8 +837,8 @@ namespace Com.TELMEBEX.AppCode.Common
                     {
                         // SetItemChecked uses index i right after item i is added, so the index
                         // always points at the item just added.
-                        checkedListBox.Items.Add(items[i].ToString());
-                        checkedListBox.SetItemChecked(i, ItemsValue[i].ToString().Equals("1"));
+                        checkedListBox.Items.Add(items[i]);
+                        checkedListBox.SetItemChecked(i, ItemsValue[i].Equals("1"));
                     }
                     return checkedListBox;
                 }
