@@ -400,7 +400,7 @@ namespace Com.TELMEBEX.AppCode.Customer
 			{
 				vdata = sqldata_short;
 			}
-			this.JsonData = "{data:" +  string.Format("{0}",vdata)  + "}";		
+			this.JsonData = "{data:" +  vdata  + "}";		
 			this.JsonCondition = "{condition:" +  string.Format(" {0} ",vwhere) + "}";
 
 			if (pageflag == 1)
@@ -908,7 +908,7 @@ namespace Com.TELMEBEX.AppCode.Customer
 			{
 				vdata = "*";
 			}
-			this.JsonData = "{data:" +  string.Format("{0}",vdata)  + "}";		
+			this.JsonData = "{data:" +  vdata  + "}";		
 			this.JsonCondition = "{condition:" +  string.Format(" {0} ",vwhere) + "}";
 			
 			return base.SearchList();
@@ -1173,7 +1173,7 @@ namespace Com.TELMEBEX.AppCode.Customer
 		public DataTable GetRepeatCusts(string vdata,string isrepeat)
 		{
 			this.Function = "SearchCFList";		
-			this.JsonData = "{data:" +  string.Format("{0}",vdata)+ "}";		
+			this.JsonData = "{data:" +  vdata+ "}";		
 			this.JsonCondition = "{condition:'" +  isrepeat + "'}";
 
 			return base.SearchList();
@@ -1187,7 +1187,7 @@ namespace Com.TELMEBEX.AppCode.Customer
 		{	
 			this.Function = "InportData";		
 			this.JsonData = "{data: memberid ='" + PubShare.Memberid + "'}";						
-			this.JsonCondition = "{condition:' memberid = '" + string.Format("{0}",PubShare.Memberid) + "' '}";
+			this.JsonCondition = "{condition:' memberid = '" + PubShare.Memberid + "' '}";
 			
 			//执行导入方法
 			int rtn = this.ExecuteDatabase();
@@ -1200,8 +1200,8 @@ namespace Com.TELMEBEX.AppCode.Customer
 		{	
 
 			this.Function = "deleteCFtmp";		
-			this.JsonData = "{data: memberid ='" + string.Format("{0}",PubShare.Memberid) + "'}";	
-			this.JsonCondition = "{condition:' memberid = '" + string.Format("{0}",PubShare.Memberid) + "' '}";
+			this.JsonData = "{data: memberid ='" + PubShare.Memberid + "'}";	
+			this.JsonCondition = "{condition:' memberid = '" + PubShare.Memberid + "' '}";
 
 			int rtn = this.ExecuteDatabase();
 			return (rtn > 0);
