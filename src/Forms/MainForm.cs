@@ -754,9 +754,11 @@ namespace Com.TELMEBEX.Forms
 			    {
 				    // The label is set only when the text holds 联系人: before 广告网址:. For
 				    // "..联系人:ABC广告网址:XYZ" the label shows ABC and GG3Url becomes XYZ.
-				    if (backValue3.IndexOf("联系人:") >= 0 && backValue3.IndexOf("广告网址:") > backValue3.IndexOf("联系人:"))
+				    int contactAt = backValue3.IndexOf("联系人:");
+				    int siteAt = backValue3.IndexOf("广告网址:");
+				    if (contactAt >= 0 && siteAt > contactAt)
 				    {
-					    toolStripStatusLabel3.Text = backValue3.Substring(backValue3.IndexOf("联系人:"), backValue3.IndexOf("广告网址:") - backValue3.IndexOf("联系人:")).Replace("联系人:", "");
+					    toolStripStatusLabel3.Text = backValue3.Substring(contactAt, siteAt - contactAt).Replace("联系人:", "");
 				    }
 				    if (backValue3 != null && backValue3.ToLower().IndexOf("广告网址:".ToLower()) >= 0)
 				    {
