@@ -65,11 +65,9 @@ namespace Com.TELMEBEX.Tests
             form.Show();
             ComboBox customer = Field<ComboBox>(form, "cmbCustom");
             Assert.Equal("张三商行", ((DataRowView)customer.Items[0])["cf03"]);
-            // a cleared selection picks no customer
-            customer.SelectedIndex = 0;
-            customer.SelectedIndex = -1;
+            // the load leaves no customer chosen, and the first one, here the only one, can be picked
             Assert.Equal("", FormSeeCustomer.seeid1);
-            customer.Text = "张三商行";
+            customer.SelectedIndex = 0;
             Field<ComboBox>(form, "cmbCustLevel").Text = "重要";
             Field<CheckBox>(form, "chkWeight").Checked = true;
             Field<TextBox>(form, "txtOtherthing").Text = "电话回访，客户满意";
@@ -98,6 +96,15 @@ namespace Com.TELMEBEX.Tests
             again.Show();
             Field<ComboBox>(again, "cmbCustom").SelectedIndex = 0;
             Assert.True(Field<CheckBox>(again, "chkWeight").Checked);
+
+            // a name typed but not picked from the list records nothing
+            new BusinessRule { Function = "AddOrder", JsonData = "{\"Memberid\":\"1001\",\"Cf01\":\"李四\",\"Cf03\":\"李四商行\"}" }.ExecuteDatabase();
+            FormSeeCustomer typed = new FormSeeCustomer();
+            typed.Show();
+            Field<ComboBox>(typed, "cmbCustom").SelectedText = "李四商行";
+            Field<TextBox>(typed, "txtOtherthing").Text = "上门拜访";
+            Assert.Equal(1, Fresh.ClosingMessageBoxes(() => Call(typed, "BtnSubmitClick", null, EventArgs.Empty)));
+            Assert.Equal(1, new SeeCustomerService().GetSeeCusts("").Rows.Count);
         }
 
         [Fact]

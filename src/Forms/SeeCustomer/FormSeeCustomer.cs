@@ -39,9 +39,9 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 			cmbCustom.ValueMember = "cf01";
 			cmbCustom.DataSource = cfService.GetCFList("cf01,cf03", "");
 			cfService=null;
-			// Clears the shown name after binding, so the Save check on the name fails until a
-			// customer is chosen.
-			cmbCustom.Text = "";
+			// Clears the selection that binding made, so the first customer can be picked too and
+			// the Save check fails until a customer is chosen from the list.
+			cmbCustom.SelectedIndex = -1;
 
             SysParamService sysParamService = new SysParamService();
             string LineIndates = sysParamService.GetParamInfo("paintcaption", " AND PARAMGROUP='indates' AND PARAMNAME='Line'");
@@ -116,7 +116,7 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 		{
 			
 			bool closeForm = false;
-			if(cmbCustom.Text != null && cmbCustom.Text.Trim().Length > 0)
+			if(cmbCustom.SelectedIndex >= 0 && cmbCustom.Text.Trim().Length > 0)
 			{
 				
 				if( txtOtherthing.Text != null && txtOtherthing.Text.Trim().Length > 0 )
