@@ -8,6 +8,7 @@ using Com.TELMEBEX.AppCode.Common;
 using Com.TELMEBEX.AppCode.Customer;
 using Com.TELMEBEX.AppCode.User;
 using Com.TELMEBEX.Forms;
+using Com.TELMEBEX.Forms.SeeCustomer;
 using Com.TELMEBEX.Forms.SysParam;
 using Xunit;
 using static Com.TELMEBEX.Tests.Fresh;
@@ -67,6 +68,23 @@ namespace Com.TELMEBEX.Tests
             {
                 Label label = (Label)f.GetValue(main);
                 Assert.True(inside.Contains(main.RectangleToClient(label.RectangleToScreen(label.ClientRectangle))), label.Text);
+            }
+            // so do 查询 and 删除选定 of the visits panel, with no other control over them and their captions drawn
+            Click(main, "MenuClick", Field<Label>(main, "menuSeeCustomer"));
+            Application.DoEvents();
+            UCSeeCustomer visits = Field<Panel>(main, "panel5").Controls.OfType<UCSeeCustomer>().Single();
+            foreach (Control control in new[] { Field<Control>(visits, "btnSearch"), Field<Control>(visits, "lllDeleteSome") })
+            {
+                Assert.True(inside.Contains(main.RectangleToClient(control.RectangleToScreen(control.ClientRectangle))), control.Text);
+                Point centre = control.PointToScreen(new Point(control.Width / 2, control.Height / 2));
+                Control top = main;
+                for (Control next; (next = top.GetChildAtPoint(top.PointToClient(centre), GetChildAtPointSkip.Invisible)) != null; ) top = next;
+                Assert.Same(control, top);
+                using (Bitmap drawn = new Bitmap(control.Width, control.Height))
+                {
+                    control.DrawToBitmap(drawn, control.ClientRectangle);
+                    Assert.True(Enumerable.Range(0, drawn.Width * drawn.Height).Any(i => drawn.GetPixel(i % drawn.Width, i / drawn.Width) != drawn.GetPixel(0, 0)), control.Text);
+                }
             }
             FormLogin again = new FormLogin();
             Assert.Equal("admin", Field<TextBox>(again, "txtUserName").Text);

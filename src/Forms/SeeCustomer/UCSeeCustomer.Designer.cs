@@ -153,7 +153,7 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
             this.btnToday.ForeColor = System.Drawing.Color.White;
             this.btnToday.Location = new System.Drawing.Point(16, 20);
             this.btnToday.Name = "btnToday";
-            this.btnToday.Size = new System.Drawing.Size(63, 21);
+            this.btnToday.Size = new System.Drawing.Size(63, 23);
             this.btnToday.TabIndex = 0;
             this.btnToday.Text = "今日";
             this.btnToday.UseVisualStyleBackColor = false;
@@ -171,7 +171,7 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
             this.btnSearch.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
             this.btnSearch.Location = new System.Drawing.Point(679, 20);
             this.btnSearch.Name = "btnSearch";
-            this.btnSearch.Size = new System.Drawing.Size(63, 21);
+            this.btnSearch.Size = new System.Drawing.Size(63, 23);
             this.btnSearch.TabIndex = 1;
             this.btnSearch.Text = "查询";
             this.btnSearch.UseVisualStyleBackColor = false;
@@ -190,7 +190,7 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
             this.btnThirty.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnThirty.Location = new System.Drawing.Point(168, 20);
             this.btnThirty.Name = "btnThirty";
-            this.btnThirty.Size = new System.Drawing.Size(70, 21);
+            this.btnThirty.Size = new System.Drawing.Size(70, 23);
             this.btnThirty.TabIndex = 2;
             this.btnThirty.Text = "前30日";
             this.btnThirty.UseVisualStyleBackColor = false;
@@ -208,7 +208,7 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
             this.btnSeven.ForeColor = System.Drawing.Color.White;
             this.btnSeven.Location = new System.Drawing.Point(87, 20);
             this.btnSeven.Name = "btnSeven";
-            this.btnSeven.Size = new System.Drawing.Size(70, 21);
+            this.btnSeven.Size = new System.Drawing.Size(70, 23);
             this.btnSeven.TabIndex = 3;
             this.btnSeven.Text = "前七日";
             this.btnSeven.UseVisualStyleBackColor = false;
@@ -490,7 +490,7 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
             // UCSeeCustomer
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.Transparent;
             this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
             this.Controls.Add(this.monthCalendar2);
